@@ -1,0 +1,76 @@
+using ProtoBuf;
+using System.Runtime.Serialization;
+
+namespace PRIRORA.NetworkTypes
+{
+    /// <summary>
+    /// Pairs an adapter identifier with its link-status indicator value.
+    /// </summary>
+    [ProtoContract]
+    [DataContract]
+    public class AdapterConnectionStatusLedValueEventArgs : ValueEventArgs
+    {
+        [DataMember]
+        [ProtoMember(1)]
+        private string m_adapterUniqueIdentifier;
+
+        [DataMember]
+        [ProtoMember(2)]
+        private LedValueEventArgs m_ledValue;
+
+        /// <summary>
+        /// Both fields stay null until the setters are called.
+        /// </summary>
+        public AdapterConnectionStatusLedValueEventArgs()
+        {
+        }
+
+        public string AdapterUniqueIdentifier => m_adapterUniqueIdentifier;
+        public LedValueEventArgs LedValue => m_ledValue;
+
+        public void SetLedValueEventArgs(LedValueEventArgs args)
+        {
+            m_ledValue = args;
+        }
+
+        public void SetAdapterIdentifier(string adapterIdentifier)
+        {
+            m_adapterUniqueIdentifier = adapterIdentifier;
+        }
+        /// <summary>
+        /// Equality needs the same runtime type plus equal identifier and indicator value, so a
+        /// subclass never equals its base.
+        /// </summary>
+        public bool Equals(AdapterConnectionStatusLedValueEventArgs other)
+        {
+            if (other == null)
+                return false;
+            if (other.GetType() != GetType())
+                return false;
+            return Equals(m_adapterUniqueIdentifier, other.AdapterUniqueIdentifier)
+                   && Equals(m_ledValue, other.LedValue);
+        }
+
+        public override bool Equals(object obj)
+        {
+            if (obj == this)
+                return true;
+            return Equals(obj as AdapterConnectionStatusLedValueEventArgs);
+        }
+
+        /// <summary>
+        /// Throws NullReferenceException when either the identifier or the indicator value is still
+        /// unset, although Equals accepts those nulls.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return AdapterUniqueIdentifier.GetHashCode()
+                   * LedValue.GetHashCode();
+        }
+        public override string ToString()
+        {
+            return string.Format("{0} {1}", AdapterUniqueIdentifier, LedValue);
+        }
+
+    }
+}

@@ -1,0 +1,11 @@
+namespace PRIRORA.NetworkTypes.DirectData
+{
+    /// <summary>
+    /// ProjectSystem is zero and therefore the default.
+    /// </summary>
+    public enum DirectDataType
+    {
+        ProjectSystem,
+        ModalDialog,
+    }
+}

@@ -1,0 +1,11 @@
+namespace PRIRORA.NetworkTypes.Redundancy
+{
+    /// <summary>
+    /// Main is zero and is the default value.
+    /// </summary>
+    public enum RedundancyRank
+    {
+        Main,
+        Backup
+    }
+}

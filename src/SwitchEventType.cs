@@ -1,0 +1,62 @@
+namespace PRIRORA.NetworkTypes {
+  /// <summary>
+  /// Geometric type switch events.
+  /// </summary>
+  public enum SwitchEventType : byte {
+    /// <summary>
+    /// Default value, set in absolute default constructors.
+    /// Useless.
+    /// Shouldn't happen.
+    /// </summary>
+    NotSet,
+
+    /// <summary>
+    /// Press has been detected but a released or on/off value may follow
+    /// (i.e. the detection of real finger press).
+    /// </summary>
+    PrePress,
+
+    /// <summary>
+    /// Press has been detected and / or has been violating a threshold,
+    /// and may stick.
+    /// </summary>
+    Press,
+
+    /// <summary>
+    /// Once a pressed state. Release gets out of a threshold violation.
+    /// </summary>
+    Release,
+
+    /// <summary>
+    /// Equivalent to : being pressed while a threshold is being overcome.
+    /// </summary>
+    On,
+
+    /// <summary>
+    /// Equivalent to : being released while a threshold has just been overcome.
+    /// </summary>
+    Off
+  }
+
+  /// <summary>
+  /// Extension methods.
+  /// </summary>
+  public static class SwitchEventExtensions {
+    /// <summary>
+    /// The extension that converts.
+    /// </summary>
+    public static SwitchValueEventArgs ToSwitchValueEventArgs(this SwitchEventType switchEventType) {
+      // Each known value maps to a shared static instance, so callers must not change what they
+      // get back; unknown byte values fall to NotSet.
+      switch (switchEventType) {
+        case SwitchEventType.PrePress: return SwitchValueEventArgs.PrePress;
+        case SwitchEventType.Press:    return SwitchValueEventArgs.Press;
+        case SwitchEventType.Release:  return SwitchValueEventArgs.Release;
+        case SwitchEventType.Off:      return SwitchValueEventArgs.Off;
+        case SwitchEventType.On:       return SwitchValueEventArgs.On;
+        case SwitchEventType.NotSet:
+        default:                       return SwitchValueEventArgs.NotSet;
+      }
+    }
+  }
+}

@@ -1,0 +1,11 @@
+namespace PRIRORA.NetworkTypes
+{
+    /// <summary>
+    /// Off is zero and is the default screen saver state.
+    /// </summary>
+    public enum TileScreenSaverState
+    {
+        Off,
+        On
+    }
+}

@@ -1,0 +1,13 @@
+namespace PRIRORA.NetworkTypes
+{
+    /// <summary>
+    /// Off is zero, so tiles leave test mode by default.
+    /// </summary>
+    public enum TileTestModeType
+    {
+        Off,
+        Interactive,
+        Soak,
+        WhackAMole
+    }
+}
