@@ -938,4 +938,385 @@ namespace PRIRORA.NetworkTypes
 		Partial,
 		Full
 	}
+
+	public enum HidKeyboardKeyCode
+	{
+		NotSet = 0
+	}
+
+	public enum HidKeyboardModifierKeys
+	{
+		NotSet = 0
+	}
+
+	public enum InputValidity
+	{
+		InputValidUnknown
+	}
+
+	public enum KvmFunctions
+	{
+		Internal1LeftInternal2Right,
+		Internal1LeftAuxScreenRight,
+		Internal1LeftUserPc1WithTouchRight,
+		Internal1LeftUserPc2WithTouchRight,
+		Internal1LeftInternal2RightExtPc1,
+		UserPc2WithTouchLeftInternal2Right,
+		AuxScreenLeftInternal2Right,
+		UserPc1WithTouchLeftInternal2Right
+	}
+
+	public enum LayerOption
+	{
+		Unknown,
+		None,
+		ProToolsHui,
+		LogicProMcu,
+		CubaseMcu,
+		AbletonLiveMcu,
+		StudioOneMcu,
+		PyramixMcu,
+		LunaMcu,
+		PluginMixer
+	}
+
+	public enum LayerType
+	{
+		NotSet = 0
+	}
+
+	public enum LayeringTarget
+	{
+		Daw1,
+		Daw2,
+		Daw3
+	}
+
+	/// <summary>
+	/// NotSet is 0, the default of a colour that was never set.
+	/// </summary>
+	public enum LedColourType
+	{
+		NotSet,
+		Black,
+		White,
+		Red,
+		Green,
+		Blue,
+		Magenta,
+		Yellow,
+		Cyan,
+		Orange,
+		Purple,
+		SkyBlue,
+		Pink,
+		Lime,
+		Transparent
+	}
+
+	/// <summary>
+	/// NotSet is 0, so a default LedStatus is not a real state and cannot be turned into a message.
+	/// </summary>
+	public enum LedStatus
+	{
+		NotSet,
+		Off,
+		On,
+		Flash,
+		FastFlash,
+		Dim,
+		Pulse,
+		FastPulse
+	}
+
+	public enum LoadDataRequest
+	{
+		None
+	}
+
+	public enum LoudnessDisplayMode
+	{
+		Momentary
+	}
+
+	public enum LoudnessMeterMode
+	{
+		NotSet = 0
+	}
+
+	public enum LoudnessUnitsStyle
+	{
+		NotSet = 0
+	}
+
+	public enum MasterTileMuteOrMuteUserMode
+	{
+		NotSet = 0
+	}
+
+	public enum MasterTileMuteUserMode
+	{
+		NotSet = 0
+	}
+
+	public enum MementoSerializationScheme
+	{
+		NotSet = 0
+	}
+
+	public enum MeterDomain
+	{
+		NotSet = 0
+	}
+
+	public enum MeterOverloadDisplayMode
+	{
+		NotSet = 0
+	}
+
+	/// <summary>
+	/// The L models are the live family; the T300, T500 and TCR models are the broadcast family.
+	/// </summary>
+	public enum Model
+	{
+		L100,
+		L100Plus,
+		L200,
+		L200Plus,
+		L300,
+		L350,
+		L350Plus,
+		L450,
+		L500,
+		L500Plus,
+		L550,
+		L550Plus,
+		L650,
+		T300_T25,
+		T300_T80,
+		T300_TE1,
+		T300_TE2,
+		T500,
+		T500_T25,
+		T500_TE1,
+		T500_TE2,
+		TCR_T25,
+		TCR_T80,
+		TCR_TE1,
+		TCR_TE2
+	}
+
+	public enum ModificationStatus
+	{
+		NotSet = 0
+	}
+
+	public enum MultiBandCompSoloSource
+	{
+		NotSet = 0
+	}
+
+	/// <summary>
+	/// With NoEdit the name text is not an edit and is ignored.
+	/// </summary>
+	public enum NameEditStatus
+	{
+		Default,
+		NoEdit
+	}
+
+	public enum NcGraphicsHuiLayoutSubMode
+	{
+		NotSet = 0
+	}
+
+	public enum NcGraphicsMcuLayoutSubMode
+	{
+		NotSet = 0
+	}
+
+	public enum NcGraphicsTopMode
+	{
+		NotSet = 0
+	}
+
+	public enum OutputValidity
+	{
+		OutputValidUnknown,
+		OutputValid
+	}
+
+	public enum PathLabelLcd
+	{
+		NotSet = 0
+	}
+
+	public enum PathMainSoloFeedPoint
+	{
+		UseBusDefault,
+		PreFader,
+		PostAll,
+		PreToneTbInject
+	}
+
+	public enum PhaseScopeLeqIntegration
+	{
+		NotSet = 0
+	}
+
+	public enum PhaseScopeMeterType
+	{
+		NotSet = 0
+	}
+
+	public enum PhaseScopePeakHoldTime
+	{
+		NotSet = 0
+	}
+
+	public enum PhysicalModel
+	{
+		NotSet = 0
+	}
+
+	public enum PresetCommand
+	{
+		NotSet = 0
+	}
+
+	public enum PresetDataType
+	{
+		NotSet = 0
+	}
+
+	public enum PresetUISection
+	{
+		None,
+		Fader,
+		Equaliser,
+		EqualiserBands,
+		EqualiserFilters,
+		Dynamics,
+		Dynamics1,
+		Dynamics2,
+		Compressor,
+		Gate,
+		DelayTime,
+		DelayFilter,
+		Flow,
+		Panner,
+		Input,
+		MuteGroupVca,
+		Inserts,
+		WholePath,
+		Labels,
+		Path,
+		VcaGrouping
+	}
+
+	public enum PrimarySourceExpanderDetectorMode
+	{
+		NotSet = 0
+	}
+
+	public enum PrimarySourceExpanderTimeConstant
+	{
+		NotSet = 0
+	}
+
+	public enum ProcessingOrderElement
+	{
+		InsertA,
+		InsertB,
+		Dynamics1,
+		Dynamics2,
+		Fader2,
+		AllPass,
+		BusSummer,
+		BusTrim,
+		SimpleBusTrim,
+		TalkbackInject
+	}
+
+	public enum ProjectClientType
+	{
+		NotSet = 0
+	}
+
+	public enum ProjectCommand
+	{
+		NotSet = 0
+	}
+
+	public enum ProjectItemType
+	{
+		NotSet = 0
+	}
+
+	public enum ProtectFilterMode
+	{
+		NotSet = 0
+	}
+
+	public enum QueryMode
+	{
+		NotSet = 0
+	}
+
+	public enum RealValueLinkingMode
+	{
+		NotSet = 0
+	}
+
+	public enum ReverbHallERType
+	{
+		NotSet = 0
+	}
+
+	/// <summary>
+	/// Values index SampleRateHelper's rate table, so the order here must match it.
+	/// </summary>
+	public enum SampleRate
+	{
+		[Description( "None" )]
+		NoneAvailable,
+		[Description( "48 kHz" )]
+		Rate48000,
+		[Description( "96 kHz" )]
+		Rate96000,
+		[Description( "32 kHz" )]
+		Rate32000,
+		[Description( "38.4 kHz" )]
+		Rate38400,
+		[Description( "44.1 kHz" )]
+		Rate44100,
+		[Description( "64 kHz" )]
+		Rate64000,
+		[Description( "88.2 kHz" )]
+		Rate88200,
+		[Description( "176.4 kHz" )]
+		Rate176400,
+		[Description( "192 kHz" )]
+		Rate192000
+	}
+
+	public enum SaveStatus
+	{
+		NotSet = 0
+	}
+
+	public enum ScaleType
+	{
+		Linear
+	}
+
+	/// <summary>
+	/// NotDefined is 0, the screen of a view that is not tied to one.
+	/// </summary>
+	public enum ScreenID
+	{
+		NotDefined,
+		Internal2,
+		Ts300SmallScreen
+	}
 }

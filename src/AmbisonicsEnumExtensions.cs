@@ -14,14 +14,14 @@ namespace PRIRORA.NetworkTypes
 
 		public static int ToIntOrder (this AmbisonicsOrder order)
 		{
-			// Every order other than FirstOrder maps to 2.
-			return order == AmbisonicsOrder.FirstOrder ? 1 : 2;
+			// Every order other than First maps to 2.
+			return order == AmbisonicsOrder.First ? 1 : 2;
 		}
 
 		public static bool HasCentreChannel (this AmbisonicsDecoderMultiSpeakerFormat format)
 		{
-			// Only QuadAmbiX and Standard404 lack a centre channel; any other format reports true.
-			return format != AmbisonicsDecoderMultiSpeakerFormat.QuadAmbiX
+			// Only Standard40 and Standard404 lack a centre channel; any other format reports true.
+			return format != AmbisonicsDecoderMultiSpeakerFormat.Standard40
 				&& format != AmbisonicsDecoderMultiSpeakerFormat.Standard404;
 		}
 

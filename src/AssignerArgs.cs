@@ -6,6 +6,8 @@ using ProtoBuf;
 namespace PRIRORA.NetworkTypes
 {
     [DataContract, ProtoContract]
+    [ProtoInclude(100, typeof(ValueEventArgs))]
+    [ProtoInclude(101, typeof(PrepareEventArgs))]
     public class AssignerArgs : EventArgs, ICloneable
     {
         /// <summary>
@@ -39,6 +41,15 @@ namespace PRIRORA.NetworkTypes
         {
             get { return m_surfaceId; }
             set { m_surfaceId = value; }
+        }
+
+        /// <summary>
+        /// DataContractSerializer runs no constructor, so the default is set here before reading.
+        /// </summary>
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            m_surfaceId = NetworkTypes.SurfaceId.DefaultInternalIntId;
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using ProtoBuf;
-using PRIRORA.NetworkTypes.RoutingApi;
 
 namespace PRIRORA.NetworkTypes
 {

@@ -1,4 +1,3 @@
-using Options;
 namespace PRIRORA.NetworkTypes
 {
     /// <summary>

@@ -3,7 +3,6 @@ namespace PRIRORA.NetworkTypes {
   using System.Runtime.Serialization;
 
   using PRIRORA.UtilsLib;
-  using PRIRORA.Serialization;
 
   /// <summary>
   /// Data-contract serialised; AppType, TagName and SlotIndex are fixed at construction and can

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using ProtoBuf;
-using PRIRORA.NetworkTypes.RoutingApi;
 using PRIRORA.NetworkTypes.RoutingAssignerArgs;
 
 namespace PRIRORA.NetworkTypes

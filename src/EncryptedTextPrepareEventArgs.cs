@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using ProtoBuf;
-using PRIRORA.NetworkTypes.PreparingValuesToSendToPrirora;
 
 namespace PRIRORA.NetworkTypes
 {

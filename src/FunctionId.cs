@@ -63,6 +63,15 @@ namespace PRIRORA.NetworkTypes
 			m_hashU64 = functionId.m_hashU64;
 		}
 
+		/// <summary>
+		/// A copy with the given details changed (null keeps the original's); unlike the plain
+		/// copy, the hash is worked out again from the new details.
+		/// </summary>
+		public FunctionId(FunctionId original, string name, AssignerRegularity? regularity, int? regular, int? index)
+			: this(name ?? original.m_name, regularity ?? original.m_regularity, regular ?? original.m_regular, index ?? original.m_index)
+		{
+		}
+
 		// ReSharper disable once NotNullMemberIsNotInitialized
 		public FunctionId()
 		{

@@ -10,9 +10,13 @@ namespace PRIRORA.NetworkTypes
     {
         static readonly FunctionId s_notSetFunctionId = new FunctionId(string.Empty, AssignerRegularity.NotSet, 0, 0);
 
+        /// <summary>
+        /// Takes a copy of the shared not-set id: protobuf-net reads a message into the instance
+        /// that the constructor leaves here.
+        /// </summary>
         public FunctionIdValueEventArgs()
         {
-            FunctionId = s_notSetFunctionId;
+            FunctionId = new FunctionId(s_notSetFunctionId);
         }
 
         public FunctionIdValueEventArgs(FunctionId functionId)

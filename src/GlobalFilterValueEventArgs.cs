@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using ProtoBuf;
-using Utils;
 
 namespace PRIRORA.NetworkTypes
 {

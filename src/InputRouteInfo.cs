@@ -8,7 +8,7 @@ namespace PRIRORA.NetworkTypes
     /// One input routing entry for export. DeviceName and PatchInfo are filled in after
     /// construction.
     /// </summary>
-    [DataContract, ProtoContract]
+    [DataContract, ProtoContract(SkipConstructor = true)]
     public class InputRouteInfo
     {
         public InputRouteInfo(RegularAndRegularity regInfo, RoutingPoint routingPoint, string inputPathName, int formatLeg)

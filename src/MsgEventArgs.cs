@@ -1,7 +1,7 @@
 using System;
 using ProtoBuf;
 using System.Runtime.Serialization;
-using static PRIRORA.NetworkTypes.MsgAssignerArgs;
+using PRIRORA.NetworkTypes.MsgAssignerArgs;
 
 namespace PRIRORA.NetworkTypes {
     

@@ -1,6 +1,5 @@
 namespace PRIRORA.NetworkTypes
 {
-    using Globals;
     using ProtoBuf;
     using System.Runtime.Serialization;
     using System.Text;

@@ -1,5 +1,4 @@
 using ProtoBuf;
-using static PRIRORA.Utils.Serialisation;
 
 namespace PRIRORA.NetworkTypes
 {

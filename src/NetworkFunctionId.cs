@@ -37,6 +37,23 @@ namespace PRIRORA.NetworkTypes
 			m_location = location;
 		}
 
+		/// <summary>
+		/// A copy with the given details changed; a null location keeps the original's.
+		/// </summary>
+		public NetworkFunctionId(NetworkFunctionId original, string name = null, AssignerRegularity? regularity = null, int? regular = null, int? index = null, AssignerFunctionLocation? location = null)
+			: this((FunctionId)original, name, regularity, regular, index, location ?? original.Location)
+		{
+		}
+
+		/// <summary>
+		/// Takes only the function id from the original; a null location gives Here.
+		/// </summary>
+		public NetworkFunctionId(FunctionId original, string name = null, AssignerRegularity? regularity = null, int? regular = null, int? index = null, AssignerFunctionLocation? location = null)
+			: base(original, name, regularity, regular, index)
+		{
+			m_location = location ?? AssignerFunctionLocation.Here;
+		}
+
 		// ReSharper disable once NotNullMemberIsNotInitialized
 		public NetworkFunctionId()
 		{

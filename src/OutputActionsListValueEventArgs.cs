@@ -1,7 +1,5 @@
 namespace PRIRORA.NetworkTypes
 {
-    using Globals;
-    using Options;
     using ProtoBuf;
     using System;
     using System.Collections.Generic;

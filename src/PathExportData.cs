@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using ProtoBuf;
-using PRIRORA.NetworkTypes.RoutingApi;
 
 namespace PRIRORA.NetworkTypes
 {
@@ -11,6 +10,7 @@ namespace PRIRORA.NetworkTypes
     /// be reused.
     /// </summary>
     [DataContract, ProtoContract, ProtoInclude(100, typeof(DualInputPathExportData))]
+    [KnownType(typeof(DualInputPathExportData))]
     public abstract class PathExportData
     {
         protected PathExportData(AssignerRegularity regularity, int displayRegular, string name)

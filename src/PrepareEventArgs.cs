@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 
 using PRIRORA.UtilsLib;
-using PRIRORA.UtilsLib.Collections;
 
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -128,7 +127,7 @@ namespace PRIRORA.NetworkTypes
     [ProtoInclude(214, typeof(EnumPrepareEventArgs<OSC.OscDeviceType>))]
 	[ProtoInclude(215, typeof(EnumPrepareEventArgs<SoftKeyFunctionType>))]
 	[ProtoInclude(216, typeof(ScrollPrepareEventArgs))]
-	[ProtoInclude(217, typeof(EnumPrepareEventArgs<NucleusXGraphicsLowZoneMode>))]
+	[ProtoInclude(217, typeof(EnumPrepareEventArgs<NcGraphicsLowZoneMode>))]
 	[ProtoInclude(218, typeof(EnumPrepareEventArgs<NcGraphicsTopMode>))]
 	[ProtoInclude(219, typeof(EnumPrepareEventArgs<DawAutoStatus>))]
 	[ProtoInclude(220, typeof(EnumPrepareEventArgs<NcGraphicsHuiLayoutSubMode>))]
@@ -139,13 +138,14 @@ namespace PRIRORA.NetworkTypes
 	[ProtoInclude(225, typeof(EnumPrepareEventArgs<AudioProcessingPack>))]
 	[ProtoInclude(226, typeof(EnumPrepareEventArgs<TileScreenSaverState>))]
 	[ProtoInclude(227, typeof(EnumPrepareEventArgs<DigitalAudioProtocol>))]
-	[ProtoInclude(229, typeof(EnumPrepareEventArgs<LoopbackSource>))]
+	[ProtoInclude(229, typeof(EnumPrepareEventArgs<Prirora12LoopbackSource>))]
 	[ProtoInclude(230, typeof(EnumPrepareEventArgs<UserKeyAssignment>))]
 	[ProtoInclude(231, typeof(EnumPrepareEventArgs<HeadphoneGainMode>))]
 	[ProtoInclude(232, typeof(EnumPrepareEventArgs<OSC.DbSoundscapeMappingArea>))]
 	[ProtoInclude(233, typeof(EnumPrepareEventArgs<OSC.DbSoundscapeAxis>))]
 	[ProtoInclude(234, typeof(EnumPrepareEventArgs<OSC.DbSoundscapeDelay>))]
 	[ProtoInclude(235, typeof(SelectableItemListPrepareArgs))]
+	[ProtoInclude(236, typeof(Int64PrepareEventArgs))]
 	[DataContract]
 	[KnownType("GetKnownTypes")]
 	public class PrepareEventArgs : AssignerArgs, ICloneable
@@ -274,7 +274,7 @@ namespace PRIRORA.NetworkTypes
             typeof(EnumPrepareEventArgs<OSC.OscDeviceType>),
 			typeof(EnumPrepareEventArgs<SoftKeyFunctionType>),
 			typeof(ScrollPrepareEventArgs),
-			typeof(EnumPrepareEventArgs<NucleusXGraphicsLowZoneMode>),
+			typeof(EnumPrepareEventArgs<NcGraphicsLowZoneMode>),
 			typeof(EnumPrepareEventArgs<NcGraphicsTopMode>),
 			typeof(EnumPrepareEventArgs<DawAutoStatus>),
 			typeof(EnumPrepareEventArgs<NcGraphicsHuiLayoutSubMode>),
@@ -287,13 +287,15 @@ namespace PRIRORA.NetworkTypes
 			typeof(EnumPrepareEventArgs<AudioProcessingPack>),
 			typeof(EnumPrepareEventArgs<TileScreenSaverState>),
 			typeof(EnumPrepareEventArgs<DigitalAudioProtocol>),
-			typeof(EnumPrepareEventArgs<LoopbackSource>),
+			typeof(EnumPrepareEventArgs<Prirora12LoopbackSource>),
 			typeof(EnumPrepareEventArgs<UserKeyAssignment>),
 			typeof(EnumPrepareEventArgs<HeadphoneGainMode>),
 			typeof(EnumPrepareEventArgs<OSC.DbSoundscapeMappingArea>),
 			typeof(EnumPrepareEventArgs<OSC.DbSoundscapeAxis>),
 			typeof(EnumPrepareEventArgs<OSC.DbSoundscapeDelay>),
 			typeof(SelectableItemListPrepareArgs),
+			typeof(Int64PrepareEventArgs),
+			typeof(MappedLawRealPrepareEventArgs),
 		};
 
 

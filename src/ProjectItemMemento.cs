@@ -8,6 +8,7 @@ namespace PRIRORA.NetworkTypes {
   /// Snapshot of one project item: its name, file, unsaved flag and a versioned memento.
   /// </summary>
   [KnownType(typeof(ProjectItemMemento))]
+  [KnownType(typeof(MonitorModeMemento))]
   [ProtoContract, DataContract]
   public class ProjectItemMemento {
     [DataMember, ProtoMember(1)]

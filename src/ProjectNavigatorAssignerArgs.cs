@@ -2,7 +2,6 @@ namespace PRIRORA.NetworkTypes {
   using System.Runtime.Serialization;
   using ProtoBuf;
 
-  using PRIRORA.Serialization;
 
   /// <summary>
   /// Extends the file navigator arguments with the current project and its state.

@@ -8,6 +8,7 @@ namespace PRIRORA.NetworkTypes {
   /// A <see cref="PrepareEventArgs" /> with an embedded string list.
   /// </summary>
   [DataContract]
+  [KnownType(typeof(List<string>))]
   [ProtoContract]
   public class SelectableItemListPrepareArgs : PrepareEventArgs {
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using ProtoBuf;
-using Utils;
 
 namespace PRIRORA.NetworkTypes
 {
@@ -108,7 +107,7 @@ namespace PRIRORA.NetworkTypes
         /// This method prints to the console. Base fields are indented by two extra spaces under
         /// their own heading.
         /// </summary>
-        public void Show(string preamble)
+        public override void Show(string preamble)
         {
             Console.WriteLine("{0}ServerStatus {1}", preamble, ServerStatus);
             Console.WriteLine("{0}ServerCommand {1}", preamble, ServerCommand);

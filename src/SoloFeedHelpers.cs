@@ -3,13 +3,13 @@ namespace PRIRORA.NetworkTypes
     public static class SoloFeedHelpers
     {
         /// <summary>
-        /// Tells whether a feed setting belongs to the given solo bus instance. NoBus matches every
+        /// Tells whether a feed setting belongs to the given solo bus instance. SoloBusAll matches every
         /// bus.
         /// </summary>
         public static bool FeedsSoloBus(this SoloBusToFeed soloBusToFeed, AssignerRegularity soloBusRegularity, int soloBusRegular)
         {
             bool result = false;
-            if (soloBusToFeed == SoloBusToFeed.NoBus)
+            if (soloBusToFeed == SoloBusToFeed.SoloBusAll)
             {
                 result = true;
             }

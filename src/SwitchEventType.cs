@@ -1,40 +1,57 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+
 namespace PRIRORA.NetworkTypes {
   /// <summary>
   /// Geometric type switch events.
   /// </summary>
+  [ProtoContract]
+  [DataContract]
   public enum SwitchEventType : byte {
     /// <summary>
     /// Default value, set in absolute default constructors.
     /// Useless.
     /// Shouldn't happen.
+    /// Zero is pinned in the protobuf contract as NotSet, so a missing field decodes as not set.
     /// </summary>
+    [ProtoEnum(Name = "SwitchEventType_NotSet")]
+    [EnumMember]
     NotSet,
 
     /// <summary>
     /// Press has been detected but a released or on/off value may follow
     /// (i.e. the detection of real finger press).
     /// </summary>
+    [EnumMember]
     PrePress,
 
     /// <summary>
     /// Press has been detected and / or has been violating a threshold,
     /// and may stick.
     /// </summary>
+    [EnumMember]
     Press,
 
     /// <summary>
     /// Once a pressed state. Release gets out of a threshold violation.
     /// </summary>
+    [EnumMember]
     Release,
 
     /// <summary>
     /// Equivalent to : being pressed while a threshold is being overcome.
+    /// On and Off carry prefixed protobuf names; renaming the attribute changes the wire
+    /// contract.
     /// </summary>
+    [ProtoEnum(Name = "SwitchEventType_On")]
+    [EnumMember]
     On,
 
     /// <summary>
     /// Equivalent to : being released while a threshold has just been overcome.
     /// </summary>
+    [ProtoEnum(Name = "SwitchEventType_Off")]
+    [EnumMember]
     Off
   }
 

@@ -9,7 +9,7 @@ namespace PRIRORA.NetworkTypes
         /// </summary>
         public static bool IsPermittedIrFftLength(this TfAnalyserFftLength fftLen)
         {
-            return TfAnalyserFftLength._1024 <= fftLen && fftLen <= TfAnalyserFftLength._262144;
+            return TfAnalyserFftLength.Fft1K <= fftLen && fftLen <= TfAnalyserFftLength.Fft256K;
         }
 
         public static int LengthInSamples(this TfAnalyserFftLength fftLen)

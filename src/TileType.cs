@@ -1,6 +1,5 @@
+using System.ComponentModel;
 using System.Runtime.Serialization;
-using Options.Exceptions;
-using Options.Extensions;
 using ProtoBuf;
 
 namespace PRIRORA.NetworkTypes
@@ -18,7 +17,7 @@ namespace PRIRORA.NetworkTypes
         /// already stored or sent.
         /// </summary>
         [Description("Default")]
-        [ProtoEnum]
+        [ProtoEnum(Name = "TileType_Unknown")]
         [EnumMember]
         Unknown,
 
@@ -136,6 +135,21 @@ namespace PRIRORA.NetworkTypes
         [ProtoEnum]
         [EnumMember]
         NucleusX,
+
+        [Description("PRIRORA UC1")]
+        [ProtoEnum]
+        [EnumMember]
+        PluginController,
+
+        [Description("PRIRORA 12")]
+        [ProtoEnum]
+        [EnumMember]
+        Prirora12,
+
+        [Description("PRIRORA UF1")]
+        [ProtoEnum]
+        [EnumMember]
+        UF1,
     }
 
 

@@ -10,8 +10,10 @@ namespace PRIRORA.NetworkTypes
     /// </summary>
     [ProtoContract]
     [ProtoInclude(100, typeof(ChanTileValueEventArgs))]
+    [ProtoInclude(101, typeof(LogitonixTileValueEventArgs))]
     [DataContract]
     [KnownType(typeof(ChanTileValueEventArgs))]
+    [KnownType(typeof(LogitonixTileValueEventArgs))]
     public class TileValueEventArgs : ValueEventArgs
     {
         /// <summary>

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using JetBrains.Annotations;
 using ProtoBuf;
 
 namespace PRIRORA.NetworkTypes.AccessControlArgs

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Text;
+using JetBrains.Annotations;
 using ProtoBuf;
 using PRIRORA.UtilsLib;
 
@@ -57,7 +58,7 @@ namespace PRIRORA.NetworkTypes.AccessControlArgs
         [ProtoMember(5)]
         [DataMember]
         [NotNull]
-        private Dictionary<AccessControlledFeature, bool> Features { get; }
+        private Dictionary<AccessControlledFeature, bool> Features { get; set; }
 
         /// <summary>
         /// A feature missing from the map counts as disabled.

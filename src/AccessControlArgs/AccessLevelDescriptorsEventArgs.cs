@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using System.Runtime.Serialization;
+using JetBrains.Annotations;
 using ProtoBuf;
 
 namespace PRIRORA.NetworkTypes.AccessControlArgs

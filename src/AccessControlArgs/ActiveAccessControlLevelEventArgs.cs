@@ -1,4 +1,5 @@
 using System.Runtime.Serialization;
+using JetBrains.Annotations;
 using ProtoBuf;
 
 namespace PRIRORA.NetworkTypes.AccessControlArgs

@@ -1,17 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Utils.Helpers.Extensions;
-using PRIRORA.NetworkTypes.AudioFader;
-using PRIRORA.NetworkTypes.EventManagement;
 using PRIRORA.NetworkTypes.EventManagement.Display;
-using PRIRORA.NetworkTypes.EventManagement.Siqnals;
-using PRIRORA.NetworkTypes.EventManagement.Triggers;
 using PRIRORA.NetworkTypes.MidiLib;
-using PRIRORA.NetworkTypes.FunctionManagement;
-using PRIRORA.NetworkTypes.GpiManagement;
 using ProtoBuf;
-using ConvertersNetworkTypes = PRIRORA.NetworkTypes.EventManagement.Converters;
 using DestinationsNetworkTypes = PRIRORA.NetworkTypes.EventManagement.Destinations;
 
 namespace PRIRORA.NetworkTypes.Events

@@ -14,6 +14,8 @@ namespace PRIRORA.NetworkTypes.IODevice
         HcSrcExternal,
         HcSrcInternal,
         BlacklightBridge = 8,
-        XLightBridge
+        XLightBridge,
+        BlacklightConcentrator,
+        X48XLightConcentrator
     }
 }

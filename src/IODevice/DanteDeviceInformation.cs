@@ -11,17 +11,17 @@ namespace PRIRORA.NetworkTypes.IODevice
     public class DanteDeviceInformation
     {
         [DataMember, ProtoMember(1)]
-        public int? Index { get; }
+        public int? Index { get; private set; }
 
         /// <summary>
         /// The defaults apply only on the private protobuf path; the public constructor stores
         /// whatever it is given, including null.
         /// </summary>
         [DataMember, ProtoMember(2)]
-        public string Name { get; } = string.Empty;
+        public string Name { get; private set; } = string.Empty;
 
         [DataMember, ProtoMember(3)]
-        public Classification Classification { get; } = Classification.None;
+        public Classification Classification { get; private set; } = Classification.None;
 
         public DanteDeviceInformation(int? index, string name, Classification classification)
         {

@@ -26,7 +26,7 @@ namespace PRIRORA.NetworkTypes.IODevice
         }
 
         [DataMember, ProtoMember(1)]
-        public List<DanteDeviceInformation> DanteDeviceInformationValue { get; }
+        public List<DanteDeviceInformation> DanteDeviceInformationValue { get; private set; }
 
         public static readonly DanteDeviceListValueEventArgs Empty = new DanteDeviceListValueEventArgs();
     }

@@ -6,7 +6,6 @@ using System.Text;
 using ProtoBuf;
 using PRIRORA.NetworkTypes.IODevice.StageBox;
 using PRIRORA.UtilsLib;
-using PRIRORA.UtilsLib.Collections;
 
 namespace PRIRORA.NetworkTypes.IODevice
 {

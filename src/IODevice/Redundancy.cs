@@ -113,8 +113,8 @@ namespace PRIRORA.NetworkTypes.IODevice
                 .Append((object)Rank)
                 .Append("][" + RedundancyStatus.ToString() + "]");
 
-            // The resources segment is appended only when it is not Unspecified.
-            if (ResourcesStatus != RedundantResourcesStatus.Unspecified)
+            // The resources segment is appended only when it is not NotApplicable.
+            if (ResourcesStatus != RedundantResourcesStatus.NotApplicable)
             {
                 builder.Append("[")
                     .Append((object)ResourcesStatus)

@@ -18,42 +18,42 @@ namespace PRIRORA.NetworkTypes.IODevice
         /// </summary>
         [DataMember]
         [ProtoMember(1)]
-        public string Name { get; } = string.Empty;
+        public string Name { get; private set; } = string.Empty;
 
         [DataMember]
         [ProtoMember(2)]
-        public string SessionInformation { get; } = string.Empty;
+        public string SessionInformation { get; private set; } = string.Empty;
 
         [DataMember]
         [ProtoMember(3)]
-        public string SessionAddress { get; } = string.Empty;
+        public string SessionAddress { get; private set; } = string.Empty;
 
         [DataMember]
         [ProtoMember(4)]
-        public string SessionId { get; } = string.Empty;
+        public string SessionId { get; private set; } = string.Empty;
 
         /// <summary>
         /// The numeric session values default to zero when absent from the payload.
         /// </summary>
         [DataMember]
         [ProtoMember(5)]
-        public ushort SessionNumChannels { get; } = default;
+        public ushort SessionNumChannels { get; private set; } = default;
 
         [DataMember]
         [ProtoMember(6)]
-        public uint SessionSampleRate { get; } = default;
+        public uint SessionSampleRate { get; private set; } = default;
 
         [DataMember]
         [ProtoMember(7)]
-        public string SessionClockDomain { get; } = string.Empty;
+        public string SessionClockDomain { get; private set; } = string.Empty;
 
         [ProtoMember(8)]
         [DataMember]
-        public string PrimaryDestinationAddress { get; } = string.Empty;
+        public string PrimaryDestinationAddress { get; private set; } = string.Empty;
 
         [ProtoMember(9)]
         [DataMember]
-        public string SecondaryDestinationAddress { get; } = string.Empty;
+        public string SecondaryDestinationAddress { get; private set; } = string.Empty;
 
         public SdpDeviceInformation(string name, string sessionInformation, string sessionAddress, string sessionId, ushort sessionNumChannels, uint sessionSampleRate, string sessionClockDomain, string primaryDestinationAddress, string secondaryDestinationAddress)
         {

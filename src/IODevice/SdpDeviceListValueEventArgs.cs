@@ -24,7 +24,7 @@ namespace PRIRORA.NetworkTypes.IODevice
 
         [DataMember]
         [ProtoMember(1)]
-        public List<Tuple<int, SdpDeviceInformation>> SdpDeviceInformationValue { get; }
+        public List<Tuple<int, SdpDeviceInformation>> SdpDeviceInformationValue { get; private set; }
 
         /// <summary>
         /// Leaves the list null, not empty. Readers must null-check, and Empty carries this null

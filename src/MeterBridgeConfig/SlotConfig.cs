@@ -16,6 +16,8 @@ namespace PRIRORA.NetworkTypes.MeterBridgeConfig
     [XmlInclude(typeof(FxSlotConfig))]
     [ProtoInclude(100, typeof(PathMeterSlotConfig))]
     [ProtoInclude(101, typeof(FxSlotConfig))]
+    [KnownType(typeof(PathMeterSlotConfig))]
+    [KnownType(typeof(FxSlotConfig))]
     public abstract class SlotConfig
     {
         /// <summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace PRIRORA.NetworkTypes.OSC
 {
     /// <summary>
-    /// Lists every DbSoundscapeMappingArea value except None, built once when the class is first
+    /// Lists every DbSoundscapeMappingArea value except Invalid, built once when the class is first
     /// used.
     /// </summary>
     public static class AllValidDbSoundscapeMappingArea
@@ -16,8 +16,8 @@ namespace PRIRORA.NetworkTypes.OSC
 
             foreach (DbSoundscapeMappingArea mappingArea in System.Enum.GetValues(typeof(DbSoundscapeMappingArea)))
             {
-                // None is left out so callers iterate real areas only.
-                if (mappingArea == DbSoundscapeMappingArea.None) continue;
+                // Invalid is left out so callers iterate real areas only.
+                if (mappingArea == DbSoundscapeMappingArea.Invalid) continue;
 
                dbSoundscapeMappingAreas.Add(mappingArea); 
             }

@@ -1,5 +1,4 @@
 using ProtoBuf;
-using PRIRORA.NetworkTypes.MSSStatus;
 using System.Runtime.Serialization;
 
 namespace PRIRORA.NetworkTypes.TestHarnessArgs

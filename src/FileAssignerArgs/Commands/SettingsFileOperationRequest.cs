@@ -5,9 +5,9 @@ namespace PRIRORA.NetworkTypes.FileAssignerArgs.Commands
 {
     /// <summary>
     /// Its properties carry no DataMember or ProtoMember attributes, and there is no parameterless
-    /// constructor.
+    /// constructor, so protobuf-net skips the constructor when it reads one.
     /// </summary>
-    [DataContract, ProtoContract]
+    [DataContract, ProtoContract(SkipConstructor = true)]
     public class SettingsFileOperationRequest : FileOperationRequest
     {
         public SettingsFileOperationRequest(FileOperation operation, string path, string clientRegistryName)

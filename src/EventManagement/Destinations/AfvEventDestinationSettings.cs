@@ -1,0 +1,9 @@
+namespace PRIRORA.NetworkTypes.EventManagement.Destinations
+{
+    /// <summary>
+    /// Names the Afv destination settings kind; its class name is what is sent.
+    /// </summary>
+    public class AfvEventDestinationSettings
+    {
+    }
+}

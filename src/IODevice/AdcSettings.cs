@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+using ProtoBuf;
+
+namespace PRIRORA.NetworkTypes.IODevice
+{
+    [DataContract]
+    [ProtoContract]
+    public class AdcSettings
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace PRIRORA.NetworkTypes
+{
+    /// <summary>
+    /// Marks prepares whose input arrives as scroll deltas.
+    /// </summary>
+    public interface IRequiresScrollInput
+    {
+    }
+}
