@@ -2,6 +2,7 @@ using ProtoBuf;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using PRIRORA.UtilsLib;
 
 namespace PRIRORA.NetworkTypes
 {
@@ -28,12 +29,11 @@ namespace PRIRORA.NetworkTypes
         public List<FuncData> Funcs { get; set; }
 
         /// <summary>
-        /// Equals(Funcs, other.Funcs) goes through List's object equality. Two Funcs lists match
-        /// only when they are the same instance or both null.
+        /// Two Funcs lists match when both are null or they hold equal entries in the same order.
         /// </summary>
         protected bool Equals(ComputeData other)
         {
-            return Equals(Funcs, other.Funcs) && Compute == other.Compute && string.Equals(ComputeName, other.ComputeName) && ComputeType == other.ComputeType;
+            return (Funcs == null ? other.Funcs == null : other.Funcs != null && Funcs.SequenceEqual(other.Funcs)) && Compute == other.Compute && string.Equals(ComputeName, other.ComputeName) && ComputeType == other.ComputeType;
         }
 
         public override bool Equals(object obj)
@@ -67,9 +67,8 @@ namespace PRIRORA.NetworkTypes
         {
             unchecked
             {
-                // The list hash is the list instance's own hash, in keeping with the instance
-                // comparison in Equals.
-                var hashCode = (Funcs != null ? Funcs.GetHashCode() : 0);
+                // The list hash follows its contents, in keeping with Equals.
+                var hashCode = (Funcs != null ? Funcs.GetHashCodeOfEnumerable() : 0);
                 hashCode = (hashCode * 397) ^ (int) Compute;
                 hashCode = (hashCode * 397) ^ (ComputeName != null ? ComputeName.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (int) ComputeType;

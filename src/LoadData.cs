@@ -2,6 +2,7 @@ using ProtoBuf;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using PRIRORA.UtilsLib;
 
 namespace PRIRORA.NetworkTypes
 {
@@ -25,8 +26,8 @@ namespace PRIRORA.NetworkTypes
                 hashCode = (hashCode * 397) ^ (int) TotalDmaErrors;
                 hashCode = (hashCode * 397) ^ SampleCount.GetHashCode();
                 hashCode = (hashCode * 397) ^ (int) RebalanceCount;
-                hashCode = (hashCode * 397) ^ (Threads != null ? Threads.GetHashCode() : 0);
-                hashCode = (hashCode * 397) ^ (Computes != null ? Computes.GetHashCode() : 0);
+                hashCode = (hashCode * 397) ^ (Threads != null ? Threads.GetHashCodeOfEnumerable() : 0);
+                hashCode = (hashCode * 397) ^ (Computes != null ? Computes.GetHashCodeOfEnumerable() : 0);
                 return hashCode;
             }
         }
@@ -59,11 +60,14 @@ namespace PRIRORA.NetworkTypes
         }
 
         /// <summary>
-        /// Threads and Computes are compared as list instances, not by their contents.
+        /// Threads and Computes are compared by their contents, element by element, as Clone copies
+        /// them.
         /// </summary>
         protected bool Equals(LoadData other)
         {
-            return DmaErrors == other.DmaErrors && TotalDmaErrors == other.TotalDmaErrors && SampleCount == other.SampleCount && RebalanceCount == other.RebalanceCount && Equals(Threads, other.Threads) && Equals(Computes, other.Computes);
+            return DmaErrors == other.DmaErrors && TotalDmaErrors == other.TotalDmaErrors && SampleCount == other.SampleCount && RebalanceCount == other.RebalanceCount
+                && (Threads == null ? other.Threads == null : other.Threads != null && Threads.SequenceEqual(other.Threads))
+                && (Computes == null ? other.Computes == null : other.Computes != null && Computes.SequenceEqual(other.Computes));
         }
 
         public override bool Equals(object obj)

@@ -7,6 +7,7 @@ namespace PRIRORA.NetworkTypes {
   /// A Real Prepare relative to Mapped ConstantGains.
   /// </summary>
   [DataContract]
+  [KnownType(typeof(List<double>))]
   [ProtoContract]
   public class MappedLawRealPrepareEventArgs : RealPrepareEventArgs {
 

@@ -57,14 +57,14 @@ namespace NetworkTypes.Tests
             if (type == typeof(Guid)) return new Guid("bea1966b-158f-479d-a43b-db8d3591e117");
             if (depth == 0) return null;
             Type element = type.IsArray ? type.GetElementType()
-                : type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) ? type.GetGenericArguments()[0] : null;
+                : type.IsGenericType && (type.GetGenericTypeDefinition() == typeof(List<>) || type.GetGenericTypeDefinition() == typeof(IReadOnlyList<>)) ? type.GetGenericArguments()[0] : null;
             if (element != null)
             {
                 object item = SampleValue(element, depth - 1);
                 if (item == null) return null;
                 var list = Array.CreateInstance(element, 1);
                 list.SetValue(item, 0);
-                return type.IsArray ? list : Activator.CreateInstance(type, list);
+                return type.IsArray ? list : Activator.CreateInstance(typeof(List<>).MakeGenericType(element), list);
             }
             if (type.IsClass && !type.IsAbstract && type.Assembly == s_library && type.IsDefined(typeof(DataContractAttribute), false))
             {
