@@ -941,12 +941,12 @@ namespace PRIRORA.NetworkTypes
 
 	public enum HidKeyboardKeyCode
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum HidKeyboardModifierKeys
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum InputValidity
@@ -982,7 +982,7 @@ namespace PRIRORA.NetworkTypes
 
 	public enum LayerType
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum LayeringTarget
@@ -1041,37 +1041,37 @@ namespace PRIRORA.NetworkTypes
 
 	public enum LoudnessMeterMode
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum LoudnessUnitsStyle
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum MasterTileMuteOrMuteUserMode
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum MasterTileMuteUserMode
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum MementoSerializationScheme
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum MeterDomain
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum MeterOverloadDisplayMode
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	/// <summary>
@@ -1108,12 +1108,12 @@ namespace PRIRORA.NetworkTypes
 
 	public enum ModificationStatus
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum MultiBandCompSoloSource
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	/// <summary>
@@ -1127,17 +1127,17 @@ namespace PRIRORA.NetworkTypes
 
 	public enum NcGraphicsHuiLayoutSubMode
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum NcGraphicsMcuLayoutSubMode
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum NcGraphicsTopMode
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum OutputValidity
@@ -1148,7 +1148,7 @@ namespace PRIRORA.NetworkTypes
 
 	public enum PathLabelLcd
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum PathMainSoloFeedPoint
@@ -1161,32 +1161,32 @@ namespace PRIRORA.NetworkTypes
 
 	public enum PhaseScopeLeqIntegration
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum PhaseScopeMeterType
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum PhaseScopePeakHoldTime
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum PhysicalModel
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum PresetCommand
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum PresetDataType
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum PresetUISection
@@ -1216,12 +1216,12 @@ namespace PRIRORA.NetworkTypes
 
 	public enum PrimarySourceExpanderDetectorMode
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum PrimarySourceExpanderTimeConstant
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum ProcessingOrderElement
@@ -1240,37 +1240,37 @@ namespace PRIRORA.NetworkTypes
 
 	public enum ProjectClientType
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum ProjectCommand
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum ProjectItemType
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum ProtectFilterMode
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum QueryMode
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum RealValueLinkingMode
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum ReverbHallERType
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	/// <summary>
@@ -1302,7 +1302,7 @@ namespace PRIRORA.NetworkTypes
 
 	public enum SaveStatus
 	{
-		NotSet = 0
+		NotSet
 	}
 
 	public enum ScaleType

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 
 namespace PRIRORA.NetworkTypes
 {
@@ -8,17 +7,6 @@ namespace PRIRORA.NetworkTypes
     /// </summary>
     public static class AssignerRegularityHelper
     {
-        /// <summary>
-        /// Number of regulars where the code fixes it: two solo, AFL and PFL buses, three DAWs.
-        /// </summary>
-        private static readonly Dictionary<AssignerRegularity, int> s_regularCounts = new Dictionary<AssignerRegularity, int>
-        {
-            { AssignerRegularity.PerSoloBus, 2 },
-            { AssignerRegularity.PerAflBus, 2 },
-            { AssignerRegularity.PerPflBus, 2 },
-            { AssignerRegularity.PerControlledDaw, 3 },
-        };
-
         /// <summary>
         /// The regularity's part of a 64-bit id hash: its name, so that the hash does not move
         /// when values are renumbered.
@@ -46,11 +34,11 @@ namespace PRIRORA.NetworkTypes
         }
 
         /// <summary>
-        /// The regulars from Min on; a single one where the count is not fixed here.
+        /// The single regular Min gives.
         /// </summary>
         public static IEnumerable<int> AllRegulars(this AssignerRegularity regularity)
         {
-            return Enumerable.Range(Min(regularity), s_regularCounts.TryGetValue(regularity, out int count) ? count : 1);
+            yield return Min(regularity);
         }
     }
 }

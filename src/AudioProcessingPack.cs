@@ -19,7 +19,7 @@ namespace PRIRORA.NetworkTypes
         Pack4 = 4,
         [Description("P5")]
         Pack5 = 5,
-        Live,
-        MonoColours,
+        Live = 6,
+        MonoColours = 7,
     }
 }

@@ -23,11 +23,7 @@ namespace PRIRORA.NetworkTypes {
             InputNumber = inputNumber;
         }
 
-        /// <summary>
-        /// DataMember only: protobuf does not carry Regularity, so after a protobuf round trip it
-        /// is not restored while Regular and InputNumber are.
-        /// </summary>
-        [DataMember]
+        [DataMember, ProtoMember(3)]
         public AssignerRegularity Regularity { get; private set; }
 
         [DataMember, ProtoMember(1)]

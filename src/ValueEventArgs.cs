@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-using PRIRORA.UtilsLib;
-
 using ProtoBuf;
 
 namespace PRIRORA.NetworkTypes
@@ -704,25 +702,10 @@ namespace PRIRORA.NetworkTypes
 			typeof(EnumValueEventArgs<BusFeedPoint>),
 		};
 
-		// Lets other assemblies register extra subclasses at run time, before the DataContract
-		// serializer first asks for known types.
-		public static void AddKnownTypes(params Type[] types)
-		{
-			PriroraAssert.Assert(types != null, "types != null");
-			PriroraAssert.Assert(PriroraAssert.ForAll(types, type => type != null), "PriroraAssert.ForAll(types, type => type != null)");
-			lock(s_knownTypes)
-			{
-				s_knownTypes.AddRange(types);
-			}
-		}
-
 		// The name must match the string in the KnownType attribute on the class.
 		public static IEnumerable<Type> GetKnownTypes()
 		{
-			lock(s_knownTypes)
-			{
-				return s_knownTypes;
-			}
+			return s_knownTypes;
 		}
 
 		public ValueEventArgs()

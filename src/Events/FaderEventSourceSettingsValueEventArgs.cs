@@ -36,10 +36,7 @@ namespace PRIRORA.NetworkTypes.Events
         [ProtoMember(6)]
         private readonly double m_triggerGainValue;
 
-        /// <summary>
-        /// This field has ProtoMember only, with no DataMember, so DataContract serialization
-        /// leaves it at false.
-        /// </summary>
+        [DataMember]
         [ProtoMember(7)]
         private readonly bool m_triggerGainAbove;
         

@@ -40,10 +40,12 @@ namespace PRIRORA.NetworkTypes.MeterBridgeConfig
             this.ScreenRemappingIndeces = screenRemappingIndices;
         }
 
+        [DataMember]
         [ProtoMember(2)]
         [XmlElement]
         public int MajorVersion { get; set; }
 
+        [DataMember]
         [ProtoMember(3)]
         [XmlElement]
         public int MinorVersion { get; set; }

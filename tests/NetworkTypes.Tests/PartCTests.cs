@@ -105,8 +105,6 @@ namespace NetworkTypes.Tests
             PrepareEventArgs.AddKnownTypes(typeof(AddedPrepare));
             Assert.Contains(typeof(AddedPrepare), PrepareEventArgs.GetKnownTypes());
             Assert.Throws<ArgumentNullException>(() => PrepareEventArgs.AddKnownTypes(null));
-            ValueEventArgs.AddKnownTypes(typeof(AddedPrepare));
-            Assert.Contains(typeof(AddedPrepare), ValueEventArgs.GetKnownTypes());
         }
 
         [Fact]

@@ -6,6 +6,7 @@ using PRIRORA.NetworkTypes.Events;
 using PRIRORA.NetworkTypes.IODevice;
 using PRIRORA.NetworkTypes.IODevice.StageBox;
 using PRIRORA.NetworkTypes.MeterBridgeConfig;
+using PRIRORA.NetworkTypes.MidiLib;
 using Xunit;
 
 namespace NetworkTypes.Tests
@@ -42,6 +43,7 @@ namespace NetworkTypes.Tests
                 new EnumValueEventArgs<AnalogueInputMode>(AnalogueInputMode.Line),
                 new BusEffectiveFeedValueEventArgs(BusFeedPoint.UseDestDefault, BusFeedPoint.PostFader, BusFeedRelativeToFader.AfterFader),
                 new FunctionIdValueEventArgs("Gain", AssignerRegularity.PerChan, 3, 0),
+                new MatrixInputValueEventArgs(AssignerRegularity.PerStrip, 3, 7),
             };
             foreach (var input in inputs)
             {
@@ -122,6 +124,43 @@ namespace NetworkTypes.Tests
         }
 
         [Fact]
+        public void EventSourcesTravelWithTheirSettings()
+        {
+            var sources = new EventSourceSettingsValueEventArgs[]
+            {
+                new GpiEventSourceSettingsValueEventArgs(4, 6, true, true, GpiInputAction.MomentaryOnHold, true),
+                new UserKeyEventSourceSettingsValueEventArgs(4, 6, true, true, UserKeyAction.LatchOnHold, true),
+                new MidiEventSourceSettingsValueEventArgs(4, 6, true, true, MidiMessage.BuildNoteOn(3, 60, 100), true),
+                new PathControlEventSourceSettingsValueEventArgs(4, 6, true, true, true),
+                new FaderEventSourceSettingsValueEventArgs(4, 6, true, true, AssignerRegularity.PerChan, 2, false, 1, false, -10, true, true),
+            };
+            foreach (var source in sources)
+            {
+                foreach (var back in BothWays(source))
+                {
+                    Assert.IsType(source.GetType(), back);
+                    Assert.Equal((4, 6, true, true, true), (back.EventRoutingId, back.ModuleRoutingId, back.IsEnabled, back.State, back.SourceStatusIsIgnored));
+                }
+            }
+            foreach (var back in BothWays(sources[0]))
+            {
+                Assert.Equal(GpiInputAction.MomentaryOnHold, ((GpiEventSourceSettingsValueEventArgs)back).Action);
+            }
+            foreach (var back in BothWays(sources[1]))
+            {
+                Assert.Equal(UserKeyAction.LatchOnHold, ((UserKeyEventSourceSettingsValueEventArgs)back).Action);
+            }
+            foreach (var back in BothWays(sources[2]))
+            {
+                Assert.Equal(MidiMessage.BuildNoteOn(3, 60, 100), ((MidiEventSourceSettingsValueEventArgs)back).Message);
+            }
+            foreach (var back in BothWays(sources[4]))
+            {
+                Assert.True(((FaderEventSourceSettingsValueEventArgs)back).TriggerGainAbove);
+            }
+        }
+
+        [Fact]
         public void SubtypeFieldsTravelWhereTheBaseListsThem()
         {
             foreach (var back in BothWays(new ProjectItemMemento(new MonitorModeMemento { MonitorMode = true }, "Show", "show.prj", 1, 2, false)))
@@ -144,6 +183,8 @@ namespace NetworkTypes.Tests
                 var slots = ((MbConfigValueEventArgs)back).MeterConfig.Bays.Single().Slots;
                 Assert.IsType<PathMeterSlotConfig>(slots[0]);
                 Assert.IsType<FxSlotConfig>(slots[1]);
+                Assert.Equal(MeterBridgeConfiguration.CurrentMajorVersion, ((MbConfigValueEventArgs)back).MeterConfig.MajorVersion);
+                Assert.Equal(MeterBridgeConfiguration.CurrentMinorVersion, ((MbConfigValueEventArgs)back).MeterConfig.MinorVersion);
             }
         }
     }
