@@ -59,13 +59,13 @@ namespace PRIRORA.NetworkTypes
         }
 
         /// <summary>
-        /// Throws NullReferenceException when either the identifier or the indicator value is still
-        /// unset, although Equals accepts those nulls.
+        /// An identifier or indicator value that is still unset hashes as 0, as Equals accepts those
+        /// nulls.
         /// </summary>
         public override int GetHashCode()
         {
-            return AdapterUniqueIdentifier.GetHashCode()
-                   * LedValue.GetHashCode();
+            return (AdapterUniqueIdentifier?.GetHashCode() ?? 0)
+                   * (LedValue?.GetHashCode() ?? 0);
         }
         public override string ToString()
         {

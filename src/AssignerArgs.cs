@@ -30,7 +30,7 @@ namespace PRIRORA.NetworkTypes
         private Int16 m_surfaceId = NetworkTypes.SurfaceId.DefaultInternalIntId;
 
         [DataMember]
-        [ProtoMember(1)]
+        [ProtoMember(1, IsRequired = true)]
         public int SequenceNo
         {
             get { return m_sequenceNo; }

@@ -39,8 +39,7 @@ namespace PRIRORA.NetworkTypes
 
 		public override string ToString()
 		{
-			// Interpolating an array prints its type name, not its elements.
-			return $"{base.ToString()} {m_availableFeedPoints}";
+			return $"{base.ToString()} {string.Join(", ", m_availableFeedPoints)}";
 		}
 	}
 

@@ -148,9 +148,8 @@ namespace PRIRORA.NetworkTypes
 
 		public override int GetHashCode()
 		{
-			// This in-process hash is built from the fields, not from HashU64, so two ids with
-			// equal HashU64 but different fields could land in different hash buckets.
-			return m_name.GetHashCode() ^ Convert.ToInt32(m_regularity, CultureInfo.InvariantCulture) ^ m_regular ^ m_index;
+			// Built from HashU64, which Equals compares.
+			return m_hashU64.GetHashCode();
 		}
 	}
 }

@@ -138,15 +138,14 @@ namespace PRIRORA.NetworkTypes
         }
 
         /// <summary>
-        /// This throws when FirstArgument or ThirdArgument is null. That happens, for example,
-        /// after the FileCommand-only constructor or when no third argument was given.
+        /// A FirstArgument or ThirdArgument that no constructor set shows as empty.
         /// </summary>
         public override string ToDisplayString()
         {
             return "Cmd= " + m_fileCommand + ": " +
-                   "arg1=" + String.Join(",", m_firstArgument.ToArray()) + ": " +
+                   "arg1=" + String.Join(",", m_firstArgument ?? new List<string>()) + ": " +
                    "arg2=" + m_secondArgument + ": " +
-                   "arg3=" + String.Join(",", m_thirdArgument.ToArray());
+                   "arg3=" + String.Join(",", m_thirdArgument ?? new List<string>());
         }
     }
 

@@ -191,7 +191,7 @@ namespace PRIRORA.NetworkTypes
 
         [DataMember,ProtoMember(1)]
         public double Gain { get; set; }
-        [DataMember,ProtoMember(2)]
+        [DataMember,ProtoMember(2, IsRequired = true)]
         public bool Pending { get; set; }
 
         public bool Equals(DrawEQNodeInfo other)

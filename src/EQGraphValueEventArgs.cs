@@ -198,7 +198,7 @@ namespace PRIRORA.NetworkTypes
 
     public override string ToString()
     {
-      return base.ToString() + " " + m_biquads.ToString();
+      return base.ToString() + " " + m_biquads.AsString(sorted: false);
     }
 
     #endregion Accessors

@@ -31,7 +31,7 @@ namespace PRIRORA.NetworkTypes
         /// <summary>
         /// Initialised to DefaultEndpointId so an unset instance id is -1, not 0.
         /// </summary>
-        [ProtoMember(11)]
+        [ProtoMember(11, IsRequired = true)]
         [DataMember]
         int m_instanceId = DefaultEndpointId;
 
@@ -192,9 +192,8 @@ namespace PRIRORA.NetworkTypes
         /// <returns>The hash.</returns>
         public override int GetHashCode()
         {
-            // Throws NullReferenceException when EndpointMachineName is null, as with the
-            // parameterless constructor.
-            int hash = EndpointMachineName.GetHashCode();
+            // A null EndpointMachineName, as with the parameterless constructor, hashes as 0.
+            int hash = EndpointMachineName?.GetHashCode() ?? 0;
             // Each step adds hash*17 plus the field hash to hash, i.e. hash*18 + field, with
             // unchecked overflow wrapping.
             hash = hash + ((hash * 17 + EndpointType.GetHashCode()));

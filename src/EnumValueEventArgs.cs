@@ -74,6 +74,11 @@ namespace PRIRORA.NetworkTypes
             try
             {
                 m_enumValue = (TEnum)Enum.ToObject(typeof(TEnum), enumIntValue);
+                // ToObject accepts any int; a flags enum may combine its members.
+                if (!Enum.IsDefined(typeof(TEnum), m_enumValue) && !typeof(TEnum).IsDefined(typeof(FlagsAttribute), false))
+                {
+                    throw new ArgumentOutOfRangeException(nameof(enumIntValue));
+                }
             }
             catch (Exception e)
             {

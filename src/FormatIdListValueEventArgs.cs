@@ -33,7 +33,7 @@ namespace PRIRORA.NetworkTypes
 
         public override string ToString()
         {
-            return $"{base.ToString()} {FormatIds?.ToString()}";
+            return $"{base.ToString()} {string.Join(", ", FormatIds)}";
         }
     }
 }

@@ -32,7 +32,7 @@ namespace PRIRORA.NetworkTypes
 
         public override string ToString()
         {
-            return $"{base.ToString()} {FormatInfos?.ToString()}";
+            return $"{base.ToString()} {string.Join(", ", FormatInfos)}";
         }
     }
 }

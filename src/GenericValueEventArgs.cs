@@ -15,7 +15,7 @@ namespace PRIRORA.NetworkTypes
 
         public GenericValueEventArgs()
         {
-            m_Data = new byte[] {};
+            m_Data = null;
             // object value will be null
         }
 

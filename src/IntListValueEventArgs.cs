@@ -36,7 +36,7 @@ namespace PRIRORA.NetworkTypes
 
         public override string ToString()
         {
-            return base.ToString() + " " + IntListValue;
+            return base.ToString() + " " + IntListValue.AsString(sorted: false);
         }
 
         public override string ToDisplayString()

@@ -34,7 +34,7 @@ namespace PRIRORA.NetworkTypes
         public string LayerId { get; private set; }
 
         [DataMember]
-        [ProtoMember(2)]
+        [ProtoMember(2, IsRequired = true)]
         public int BankIndex { get; private set; }
 
         /// <summary>

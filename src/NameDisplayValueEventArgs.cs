@@ -62,9 +62,7 @@ namespace PRIRORA.NetworkTypes
 
         public NameEditStatus ShortNameEditStatus
         {
-            // The getter returns Default whatever status was stored, so ToString and the subtype's
-            // copy constructor see Default rather than the serialized value.
-            get { return NameEditStatus.Default; }
+            get { return m_shortNameEditStatus; }
         }
 
         public string LongName

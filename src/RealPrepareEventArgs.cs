@@ -46,15 +46,15 @@ namespace PRIRORA.NetworkTypes
         public ScaleType MappingScale { get; set; }
 
         [DataMember]
-        [ProtoBuf.ProtoMember(5)] // PrepareEventArgs 10
+        [ProtoBuf.ProtoMember(5, IsRequired = true)] // PrepareEventArgs 10
         public double AccelerateBelow { get; set; }
 
         [DataMember]
-        [ProtoBuf.ProtoMember(6)] // PrepareEventArgs 10
+        [ProtoBuf.ProtoMember(6, IsRequired = true)] // PrepareEventArgs 10
         public double AccelerateAbove { get; set; }
 
         [DataMember]
-        [ProtoBuf.ProtoMember(7)] // PrepareEventArgs 10
+        [ProtoBuf.ProtoMember(7, IsRequired = true)] // PrepareEventArgs 10
         public double TravelMultiplier { get; set; }
 
         [DataMember]
@@ -74,11 +74,11 @@ namespace PRIRORA.NetworkTypes
         public bool TopDownVerticalTravel { get; set; }
 
         [DataMember]
-        [ProtoBuf.ProtoMember(12)] // PrepareEventArgs 10
+        [ProtoBuf.ProtoMember(12, IsRequired = true)] // PrepareEventArgs 10
         public double Skew { get; set; }
 
         [DataMember]
-        [ProtoBuf.ProtoMember(13)] // PrepareEventArgs 10
+        [ProtoBuf.ProtoMember(13, IsRequired = true)] // PrepareEventArgs 10
         public double NullValue { get; set; }
 
         public override string ToString()

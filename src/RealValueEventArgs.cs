@@ -78,9 +78,7 @@ namespace PRIRORA.NetworkTypes {
 
     /// <inheritdoc />
     public override int GetHashCode() {
-      // Convert.ToInt32 rounds to even, so 2.5 and 2.4 both hash to 2; values beyond the int range
-      // throw OverflowException here.
-      return Convert.ToInt32(RealValue);
+      return RealValue.GetHashCode();
     }
   }
 }

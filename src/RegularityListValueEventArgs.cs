@@ -40,8 +40,8 @@ namespace PRIRORA.NetworkTypes {
       if (other == null) { return false; }
       if (ReferenceEquals(this, other)) { return true; }
       if (other.GetType() != GetType()) { return false; }
-      // Comparison is ordered element by element; a null list on either side throws rather than
-      // returning false.
+      // Comparison is ordered element by element; two null lists are equal.
+      if (Regularities == null || other.Regularities == null) { return Regularities == other.Regularities; }
       return Regularities.SequenceEqual(other.Regularities);
     }
 

@@ -20,7 +20,7 @@ namespace PRIRORA.NetworkTypes
             ClientId = -1;
         }
 
-        [DataMember, ProtoMember(1)]
+        [DataMember, ProtoMember(1, IsRequired = true)]
         public int ClientId { get; set; }
 
         [DataMember, ProtoMember(2)]

@@ -854,7 +854,7 @@ namespace PRIRORA.NetworkTypes.Events
         /// FollowOn is the default for instances created through the parameterless constructor. The
         /// other constructor always overwrites it with its option argument.
         /// </summary>
-        [DataMember, ProtoMember(7)]
+        [DataMember, ProtoMember(7, IsRequired = true)]
         private readonly FunctionDestinationOption m_option = FunctionDestinationOption.FollowOn;
 
         [DataMember, ProtoMember(8)]

@@ -161,14 +161,13 @@ namespace PRIRORA.NetworkTypes.GpioLib
             if (gpiCollection == null)
                 return false;
 
-            // Equality means CompareTo returns 0, so it follows whatever the element CompareTo
-            // compares.
-            return CompareTo(gpiCollection) == 0;
+            // Equality means the same numbers, which CompareTo compares, with the same states.
+            return CompareTo(gpiCollection) == 0 && GpiList.SequenceEqual(gpiCollection.GpiList);
         }
 
         public bool Equals(GpiCollection other)
         {
-            return Compare(this, other) == 0;
+            return Compare(this, other) == 0 && GpiList.SequenceEqual(other.GpiList);
         }
 
         public static bool operator ==(GpiCollection left, GpiCollection right)

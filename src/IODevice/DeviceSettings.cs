@@ -122,8 +122,7 @@ namespace PRIRORA.NetworkTypes.IODevice
             if (ReferenceEquals(this, other))
                 return true;
 
-            // When this object's Classification is null, other's Classification is not compared,
-            // so the check is asymmetric.
+            // A null Classification equals only a null Classification.
             if (Classification != null)
             {
                 if (other.Classification != null)
@@ -138,6 +137,10 @@ namespace PRIRORA.NetworkTypes.IODevice
                     return false;
                 }
             }
+            else if (other.Classification != null)
+            {
+                return false;
+            }
 
             // Strings are compared ordinally; a nullable pair is equal when both are null or both
             // have the same value.
@@ -148,13 +151,13 @@ namespace PRIRORA.NetworkTypes.IODevice
         }
 
         /// <summary>
-        /// Throws if Classification, Name or Id is null, even though Equals accepts nulls.
+        /// A null Classification, Name or Id hashes as 0, as Equals accepts nulls.
         /// </summary>
         public override int GetHashCode()
         {
-            return Classification.GetHashCode()
-                   ^ Name.GetHashCode()
-                   ^ Id.GetHashCode()
+            return (Classification?.GetHashCode() ?? 0)
+                   ^ (Name?.GetHashCode() ?? 0)
+                   ^ (Id?.GetHashCode() ?? 0)
                    ^ Index.GetHashCode()
                    ^ IsOnline.GetHashCode()
                    ^ WasAutodetected.GetHashCode()

@@ -149,11 +149,12 @@ namespace PRIRORA.NetworkTypes.IODevice
 
         public object DeepClone()
         {
-            // Redundancy is a struct, so it is copied by value here.
+            // Redundancy is a struct, so it is copied by value here. The array is copied, and each
+            // settings object that can deep-clone itself is cloned.
             return new PortConfiguration(IndexInRange)
             {
                 Redundancy = this.Redundancy,
-                DevicesSettings = this.DevicesSettings                
+                DevicesSettings = this.DevicesSettings?.Select(settings => settings is UtilsLib.IDeepCloneable cloneable ? (DeviceSettings)cloneable.DeepClone() : settings).ToArray()
             };
         }
 

@@ -71,8 +71,9 @@ namespace PRIRORA.NetworkTypes.LogitonixAssignerArgs
             // Exact runtime type must match, so a derived instance never equals a base instance.
             if (other.GetType() != GetType())
                 return false;
-            // Throws NullReferenceException if either list is null, although GetHashCode tolerates
-            // a null list.
+            // Two null lists are equal, as GetHashCode tolerates a null list.
+            if (KeyCommandArrayValue == null || other.KeyCommandArrayValue == null)
+                return KeyCommandArrayValue == other.KeyCommandArrayValue;
             if (other.KeyCommandArrayValue.Count != KeyCommandArrayValue.Count)
                 return false;
 

@@ -110,7 +110,7 @@ namespace PRIRORA.NetworkTypes.LogitonixAssignerArgs
         {
             // A null TrackName contributes 0.
             var nameHash = this.TrackName == null ? 0 : this.TrackName.GetHashCode();
-            var value = (int)this.PluginRegularity << 20 + this.PluginRegular << 10 + this.PluginSlot + this.DawTrackIndex;
+            var value = ((int)this.PluginRegularity << 20) + (this.PluginRegular << 10) + this.PluginSlot + this.DawTrackIndex;
             return value ^ nameHash;
         }
 

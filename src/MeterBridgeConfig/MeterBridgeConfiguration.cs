@@ -76,12 +76,18 @@ namespace PRIRORA.NetworkTypes.MeterBridgeConfig
         {
             // Entries in screenRemappingIndices are 1-based, and the bay taken is the one at the
             // position holding index + 1. For example, indices {2, 3, 1} with index 0 pick
-            // Bays[2]. Null indices give a null length, so they also return null.
+            // Bays[2]. Null indices give a null length, and indices without index + 1 give no
+            // position, so they also return null.
             if (this.Bays.Length != screenRemappingIndices?.Length) {
                 return null;
             }
 
-            var remappedBay = this.Bays[Array.IndexOf(screenRemappingIndices, index + 1)];
+            var position = Array.IndexOf(screenRemappingIndices, index + 1);
+            if (position < 0) {
+                return null;
+            }
+
+            var remappedBay = this.Bays[position];
             // This sets Id on the stored bay itself, not on a copy.
             remappedBay.Id = index + 1;
 
@@ -93,10 +99,10 @@ namespace PRIRORA.NetworkTypes.MeterBridgeConfig
             // Meter slot was remapped to slot config in MBCS 3.3 (old version 0.0).
             // Before that, configs were unversioned.
             if (this.MajorVersion < CurrentMajorVersion) {
-                // Bays without MeterSlots are left alone, and null entries stay null in Slots.
-                // Clearing MeterSlots stops the old form from being saved again.
+                // Bays without MeterSlots (null or empty) are left alone, and null entries stay
+                // null in Slots. Clearing MeterSlots stops the old form from being saved again.
                 this.Bays.ForEach(bay => {
-                    if (bay.MeterSlots == null) {
+                    if (bay.MeterSlots == null || bay.MeterSlots.Length == 0) {
                         return;
                     }
 

@@ -83,6 +83,7 @@ namespace PRIRORA.NetworkTypes.MidiLib
         private const byte StatusByteCommandNibbleMask = 0xF0;
         private const byte StatusByteChannelNibbleMask = 0x0F;
         private const byte DataByteMask = 0x7F;
+        private const byte EndOfExclusiveByte = 0xF7;
 
         /// <summary>
         /// Every Command value as a byte, including SystemReset (0xFF), which is not a plain high
@@ -490,8 +491,8 @@ namespace PRIRORA.NetworkTypes.MidiLib
         }
 
         /// <summary>
-        /// Data bytes are masked to 7 bits rather than rejected. A null data array throws, and no
-        /// end-of-exclusive byte is appended.
+        /// Data bytes are masked to 7 bits rather than rejected, but a final end-of-exclusive byte
+        /// (0xF7) is kept. A null data array throws, and no end-of-exclusive byte is appended.
         /// </summary>
         public static MidiMessage BuildSystem(byte manufacturerId, byte[] data)
         {
@@ -502,7 +503,7 @@ namespace PRIRORA.NetworkTypes.MidiLib
 
             for (var i = 0; i < data.Length; i++)
             {
-                message[i + 2] = (byte) (data[i] & DataByteMask);
+                message[i + 2] = i == data.Length - 1 && data[i] == EndOfExclusiveByte ? data[i] : (byte) (data[i] & DataByteMask);
             }
 
             return new MidiMessage

@@ -8,6 +8,7 @@ namespace PRIRORA.NetworkTypes.MiscAssignerArgs
     /// Equality and hashing use only Regularity, Regular and Index, so items differing only in
     /// display or context text compare equal.
     /// </summary>
+    [DataContract]
     public class PathAssignmentMenuItem : IEquatable<PathAssignmentMenuItem>
     {
         [DataMember] private readonly AssignerRegularity m_regularity;

@@ -41,20 +41,19 @@ namespace PRIRORA.NetworkTypes.SoftKeysAssignerArgs
         public Dictionary<SoftKeyGroupId, Dictionary<int, NetworkFunctionId>> FunctionIdDictionary { get; set; }
 
         /// <summary>
-        /// Mutates FunctionIdDictionary in place. Every null group is replaced by the same shared
-        /// empty dictionary, so adding to one such group shows up in all of them.
+        /// Mutates FunctionIdDictionary in place. Every null group is replaced by its own empty
+        /// dictionary.
         /// </summary>
         public Dictionary<SoftKeyGroupId, Dictionary<int, NetworkFunctionId>> GetNonNullFunctionIdDictionary()
         {
             // This code replaces null inner dictionaries with empty inner dictionaries.
-            var empty = new Dictionary<int, NetworkFunctionId>();
             // Iterates over a copy of the keys, because assigning entries while enumerating the
             // live dictionary would invalidate the enumerator.
             foreach (var key in new List<SoftKeyGroupId>(FunctionIdDictionary.Keys))
             {
                 if (FunctionIdDictionary[key] == null)
                 {
-                    FunctionIdDictionary[key] = empty;
+                    FunctionIdDictionary[key] = new Dictionary<int, NetworkFunctionId>();
                 }
             }
             return FunctionIdDictionary;

@@ -207,6 +207,7 @@ namespace NetworkTypes.Tests
             Assert.True(2e11.IsPositivePseudoInfinity());
             Assert.True((-2e11).IsNegativePseudoInfinity());
             Assert.False(double.NaN.IsPseudoInfinity());
+            Assert.Single(new HashSet<RealValueEventArgs> { new RealValueEventArgs(double.PositiveInfinity), new RealValueEventArgs(double.PositiveInfinity) });
         }
 
         [Fact]
@@ -380,7 +381,8 @@ namespace NetworkTypes.Tests
             Assert.Equal(AnalogueInputMode.Line, line.EnumValue);
             Assert.Equal(1, line.EnumValueAsInt);
             Assert.Equal("Line", line.EnumValueName);
-            Assert.Equal(42, new EnumValueEventArgs<AnalogueInputMode>(42).EnumValueAsInt);
+            Assert.Throws<ArgumentException>(() => new EnumValueEventArgs<AnalogueInputMode>(42));
+            Assert.Equal(10, new EnumValueEventArgs<PRIRORA.NetworkTypes.Enums.KvmDisplayConnections>(10).EnumValueAsInt);
             Assert.Equal(AnalogueInputMode.Line, new EnumValueEventArgs<AnalogueInputMode>("Line").EnumValue);
             Assert.Throws<ArgumentException>(() => new EnumValueEventArgs<AnalogueInputMode>("line"));
             Assert.Equal(line, EnumValueEventArgs.BuildEnumValueEventArgs(typeof(EnumValueEventArgs<AnalogueInputMode>), "Line"));
@@ -452,6 +454,7 @@ namespace NetworkTypes.Tests
 
             var command = new FileCmdAssignerArgs(FileCommand.Delete, new List<string> { "x", "y" }, "z", "w");
             Assert.Equal("Cmd= Delete: arg1=x,y: arg2=z: arg3=w", command.ToDisplayString());
+            Assert.Equal("Cmd= Delete: arg1=: arg2=: arg3=", new FileCmdAssignerArgs(FileCommand.Delete).ToDisplayString());
 
             var metadata = new PathPresetFileMetadata();
             metadata.AddPresetUISectionToList(PresetUISection.Fader);

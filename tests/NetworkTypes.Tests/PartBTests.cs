@@ -42,6 +42,7 @@ namespace NetworkTypes.Tests
             Assert.True(noteOn.SameMessageAnyChannel(MidiMessage.BuildNoteOn(5, 60, 100)));
             Assert.False(noteOn.SameMessageAnyChannel(MidiMessage.BuildNoteOn(5, 61, 100)));
             Assert.Equal(new byte[] { 0xFF }, MidiMessage.BuildFromRawBytes(new byte[] { 0xFF }).Message);
+            Assert.Equal(new byte[] { 0xF0, 0x43, 0x10, 0xF7 }, MidiMessage.BuildFromRawBytes(new byte[] { 0xF0, 0x43, 0x10, 0xF7 }).Message);
 
             Assert.True(new MidiInputActionEventArgs(noteOn, true, false, false).Valid);
             Assert.False(new MidiInputActionEventArgs(null, true, false, false).Valid);
@@ -67,6 +68,7 @@ namespace NetworkTypes.Tests
             Assert.False(rising.ContainsAnyOfThese(new GpiCollection(new Gpi(2, Gpi.State.FallingEdge))));
             Assert.Equal("PRIRORA.NetworkTypes.GpioLib.GpiCollection[[2:RisingEdge]]", rising.ToString());
             Assert.Equal(Gpi.State.RisingEdge, rising.GetGpiState(2));
+            Assert.False(rising == new GpiCollection(new Gpi(2, Gpi.State.FallingEdge)));
         }
 
         [Fact]
@@ -190,6 +192,8 @@ namespace NetworkTypes.Tests
             Assert.Equal(2016, LedColourType.Green.ToRgb565());
             Assert.Equal(31, LedColourType.Blue.ToRgb565());
             Assert.Equal(65535, LedColourType.White.ToRgb565());
+            Assert.Equal(new[] { 28671, 62366, 63426, 40191, 40921 }, new[] { LedColourType.Cyan, LedColourType.Magenta, LedColourType.Yellow, LedColourType.SkyBlue, LedColourType.Lime }.Select(c => (int)c.ToRgb565()));
+            Assert.Single(new HashSet<AdapterConnectionStatusLedValueEventArgs> { new AdapterConnectionStatusLedValueEventArgs(), new AdapterConnectionStatusLedValueEventArgs() });
             Assert.Throws<KeyNotFoundException>(() => LedColourType.NotSet.ToRgb565());
         }
 
@@ -230,6 +234,9 @@ namespace NetworkTypes.Tests
             var copy = old.GetCopy();
             Assert.NotSame(old.Bays, copy.Bays);
             Assert.Same(old.Bays[0], copy.Bays[0]);
+            var unversioned = new MeterBridgeConfiguration { Bays = new[] { new BayConfig { Slots = new SlotConfig[] { new FxSlotConfig() } } } };
+            unversioned.UpdateForCurrentVersion();
+            Assert.Single(unversioned.Bays[0].Slots);
         }
 
         [Fact]
@@ -260,6 +267,10 @@ namespace NetworkTypes.Tests
             Assert.NotSame(port, card.PortConfigurations[0]);
             Assert.Equal(port, card.PortConfigurations[0]);
             Assert.Equal(card, new CardConfiguration(0, "Card", new[] { (PortConfiguration)port.DeepClone() }));
+            var clone = (PortConfiguration)port.DeepClone();
+            ((LiveRecorderSettings)clone.DevicesSettings[0]).RecorderNumber = 3;
+            Assert.Equal(2, ((LiveRecorderSettings)port.DevicesSettings[0]).RecorderNumber);
+            Assert.Single(new HashSet<DeviceSettings> { new DeviceSettings(), new DeviceSettings() });
             var recorder = (LiveRecorderSettings)new LiveRecorderSettings { RecorderNumber = 2, Name = "Rec" }.DeepClone();
             Assert.Equal((2, "Rec"), (recorder.RecorderNumber.Value, recorder.Name));
 
@@ -322,7 +333,7 @@ namespace NetworkTypes.Tests
             Assert.Equal("abc", text.ToDisplayString());
             Assert.Equal(new List<int> { 1, 2 }, new GenericValueEventArgs(new List<int> { 1, 2 }).Value);
             Assert.Equal("NULL", new GenericValueEventArgs(null).ToDisplayString());
-            Assert.Throws<InvalidOperationException>(() => new GenericValueEventArgs().Value);
+            Assert.Null(new GenericValueEventArgs().Value);
             var back = (GenericValueEventArgs)WireTests.ProtoRoundTrip(text, typeof(ValueEventArgs));
             Assert.Equal("abc", back.Value);
         }

@@ -323,7 +323,10 @@ namespace NetworkTypes.Tests
             Assert.NotSame(b, copy);
             Assert.True(copy.DetailsAreEqual(b));
             assignments.FunctionIdDictionary[group] = null;
-            Assert.Empty(assignments.GetNonNullFunctionIdDictionary()[group]);
+            assignments.FunctionIdDictionary[SoftKeyGroupId.MuteUser] = null;
+            var filled = assignments.GetNonNullFunctionIdDictionary();
+            Assert.Empty(filled[group]);
+            Assert.NotSame(filled[group], filled[SoftKeyGroupId.MuteUser]);
         }
 
         [Fact]

@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using PRIRORA.NetworkTypes;
 using PRIRORA.NetworkTypes.Events;
+using PRIRORA.NetworkTypes.FileAssignerArgs.Commands;
 using PRIRORA.NetworkTypes.IODevice;
 using PRIRORA.NetworkTypes.IODevice.StageBox;
 using PRIRORA.NetworkTypes.MeterBridgeConfig;
 using PRIRORA.NetworkTypes.MidiLib;
+using PRIRORA.NetworkTypes.MiscAssignerArgs;
 using Xunit;
 
 namespace NetworkTypes.Tests
@@ -158,6 +160,51 @@ namespace NetworkTypes.Tests
             {
                 Assert.True(((FaderEventSourceSettingsValueEventArgs)back).TriggerGainAbove);
             }
+        }
+
+        [Fact]
+        public void ZeroesArriveOverTheConstructorsOtherDefaults()
+        {
+            var state = new DrawEQState();
+            state.AddNode(2, new DrawEQNodeInfo(-3.0, false));
+            var values = new ValueEventArgs[]
+            {
+                new LayerBankEventArgs("Layer", 0) { SequenceNo = 0 },
+                new DrawEQStateValueEventArgs(state),
+                new FunctionEventDestinationSettingsValueEventArgs(1, 2, true, true, null, "Mute", FunctionDestinationOption.Unknown, false),
+            };
+            foreach (var value in values)
+            {
+                Assert.All(BothWays(value), back => Assert.Equal(value.ToString(), back.ToString()));
+            }
+            Assert.All(BothWays(values[0]), back => Assert.Equal(0, back.SequenceNo));
+            Assert.All(BothWays(values[1]), back => Assert.False(((DrawEQStateValueEventArgs)back).State.Nodes[2].Pending));
+            Assert.All(BothWays(values[2]), back => Assert.Equal(FunctionDestinationOption.Unknown, ((FunctionEventDestinationSettingsValueEventArgs)back).Option));
+            foreach (var back in BothWays<PrepareEventArgs>(new RealPrepareEventArgs { AccelerateBelow = 0, AccelerateAbove = 0, TravelMultiplier = 0, Skew = 0, NullValue = 0 }))
+            {
+                var prepare = (RealPrepareEventArgs)back;
+                Assert.Equal(new[] { 0.0, 0, 0, 0, 0 }, new[] { prepare.AccelerateBelow, prepare.AccelerateAbove, prepare.TravelMultiplier, prepare.Skew, prepare.NullValue });
+            }
+            Assert.All(BothWays(new EndpointConnectionData(ComponentType.AudioServer, "DSP1") { InstanceId = 0 }), back => Assert.Equal(0, back.InstanceId));
+            Assert.All(BothWays(new ServerSubscriptionReplyArgs { ClientId = 0 }), back => Assert.Equal(0, back.ClientId));
+        }
+
+        [Fact]
+        public void FieldsOnceLeftBehindNowTravel()
+        {
+            var request = new FileOperationRequestValueEventArgs(new SettingsFileOperationRequest(FileOperation.Load, "show.set", "Desk"));
+            foreach (var back in BothWays<ValueEventArgs>(request))
+            {
+                var settings = Assert.IsType<SettingsFileOperationRequest>(((FileOperationRequestValueEventArgs)back).Request);
+                Assert.Equal((FileOperation.Load, "show.set", "Desk"), (settings.SettingsFileOperation, settings.OperationFilePath, settings.ClientRegistryName));
+            }
+            foreach (var back in BothWays<ValueEventArgs>(new NameDisplayValueEventArgs(NameEditStatus.Default, "Vocal", NameEditStatus.NoEdit, "Vox")))
+            {
+                Assert.Equal(NameEditStatus.NoEdit, ((NameDisplayValueEventArgs)back).ShortNameEditStatus);
+            }
+            Assert.Null(((GenericValueEventArgs)WireTests.ProtoRoundTrip(new GenericValueEventArgs(null), typeof(ValueEventArgs))).Value);
+            var item = (PathAssignmentMenuItem)WireTests.XmlRoundTrip(new PathAssignmentMenuItem("Vox", AssignerRegularity.PerChan, 3, 1), typeof(PathAssignmentMenuItem));
+            Assert.Equal(("Vox", 3), (item.DisplayName, item.Regular));
         }
 
         [Fact]

@@ -4,8 +4,8 @@ using ProtoBuf;
 namespace PRIRORA.NetworkTypes.FileAssignerArgs.Commands
 {
     /// <summary>
-    /// Its properties carry no DataMember or ProtoMember attributes, and there is no parameterless
-    /// constructor, so protobuf-net skips the constructor when it reads one.
+    /// There is no parameterless constructor, so protobuf-net skips the constructor when it reads
+    /// one.
     /// </summary>
     [DataContract, ProtoContract(SkipConstructor = true)]
     public class SettingsFileOperationRequest : FileOperationRequest
@@ -17,10 +17,13 @@ namespace PRIRORA.NetworkTypes.FileAssignerArgs.Commands
             ClientRegistryName = clientRegistryName;
         }
 
-        public FileOperation SettingsFileOperation { get; }
+        [DataMember, ProtoMember(1)]
+        public FileOperation SettingsFileOperation { get; private set; }
 
-        public string OperationFilePath { get; }
+        [DataMember, ProtoMember(2)]
+        public string OperationFilePath { get; private set; }
 
-        public string ClientRegistryName { get; }
+        [DataMember, ProtoMember(3)]
+        public string ClientRegistryName { get; private set; }
     }
 }
