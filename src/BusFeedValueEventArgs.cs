@@ -166,7 +166,7 @@ namespace PRIRORA.NetworkTypes
 		// Effective feed point computing
 		public override BusFeedPoint GetEffectiveFeedPoint()
 		{
-			var returnedFeedPoint = BusFeedValue;
+			BusFeedPoint returnedFeedPoint;
 			// If the bus feed point is UseDestDefault, it reads from the enum above
 			// to understand what the bus default point is and to return the resultant point...
 			if (BusFeedValue == BusFeedPoint.UseDestDefault)

@@ -41,8 +41,7 @@ namespace PRIRORA.NetworkTypes
 
         public override object Clone()
         {
-            object result = base.Clone();
-            var clone = result as JellyfishGraphPrepareEventArgs;
+            var clone = base.Clone() as JellyfishGraphPrepareEventArgs;
             // Unlike NumNodes, the ForEach below throws if the source list is null.
             clone.NodeInfoList = new List<NodeInfo>(this.NumNodes);
 

@@ -61,14 +61,13 @@ namespace PRIRORA.NetworkTypes
         /// </summary>
         public override object Clone()
         {
-            object result = base.Clone();
-            var mresult = result as MeterPrepareEventArgs;
+            var result = base.Clone() as MeterPrepareEventArgs;
             // Sized to the current count so the per-item clones are appended without regrowth.
-            mresult.m_sourceInfoList = new List<SourceInfo>(m_sourceInfoList.Count);
+            result.m_sourceInfoList = new List<SourceInfo>(m_sourceInfoList.Count);
 
             // NOTE: we cannot simply copy the source info list, because the source info pointers will point to the wrong source
-            m_sourceInfoList.ForEach(item => mresult.m_sourceInfoList.Add((SourceInfo)item.Clone()));
-            return mresult;
+            m_sourceInfoList.ForEach(item => result.m_sourceInfoList.Add((SourceInfo)item.Clone()));
+            return result;
         }
 
         public override string ToString()

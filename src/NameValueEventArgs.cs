@@ -90,10 +90,10 @@ namespace PRIRORA.NetworkTypes {
         #region DebugDisplayMethods
 
         public override string ToString() {
-            StringBuilder rsult = new StringBuilder(base.ToString());
-            rsult.Append(" \n");
-            rsult.Append("Long: Status=").Append(m_longNameEditStatus).Append(": \"").Append(m_longName).Append("\" \n");
-            return rsult.ToString();
+            StringBuilder result = new StringBuilder(base.ToString());
+            result.Append(" \n");
+            result.Append("Long: Status=").Append(m_longNameEditStatus).Append(": \"").Append(m_longName).Append("\" \n");
+            return result.ToString();
         }
 
         public override string ToDisplayString() {

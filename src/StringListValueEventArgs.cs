@@ -56,13 +56,12 @@ namespace PRIRORA.NetworkTypes {
     public override object Clone() {
       // The base clone copies the list reference; a fresh list is built below so the clone and
       // original do not share it. The strings themselves are shared.
-      var stringListCloned = base.Clone();
-      var slresult         = stringListCloned as StringListValueEventArgs;
+      var result = base.Clone() as StringListValueEventArgs;
       if (StringListValue != null) {
-        slresult.StringListValue = new List<string>(StringListValue.Count);
-        StringListValue.ForEach(item => slresult.StringListValue.Add(item));
+        result.StringListValue = new List<string>(StringListValue.Count);
+        StringListValue.ForEach(item => result.StringListValue.Add(item));
       }
-      return slresult;
+      return result;
     }
 
     /// <inheritdoc />
