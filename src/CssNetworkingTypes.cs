@@ -888,11 +888,11 @@ namespace PRIRORA.NetworkTypes
         public override string ToString()
         {
             var sb = new StringBuilder();
-            foreach (var t in m_rows)
+            foreach (var row in m_rows)
             {
-                foreach (var t1 in t.TheArray)
+                foreach (var cell in row.TheArray)
                 {
-                    sb.Append("-" + t1 + "-");
+                    sb.Append("-" + cell + "-");
                 }
                 sb.AppendLine();
             }

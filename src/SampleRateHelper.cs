@@ -11,16 +11,16 @@ namespace PRIRORA.NetworkTypes
         /// </summary>
         private static readonly double[] s_rate = new double[]
         {
-            (double) 1,
-            (double) 48000,
-            (double) 96000,
-            (double) 32000,
-            (double) 38400,
-            (double) 44100,
-            (double) 64000,
-            (double) 88200,
-            (double) 176400,
-            (double) 192000
+            1,
+            48000,
+            96000,
+            32000,
+            38400,
+            44100,
+            64000,
+            88200,
+            176400,
+            192000
         };
 
         /// <summary>
