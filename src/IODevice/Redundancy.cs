@@ -105,19 +105,19 @@ namespace PRIRORA.NetworkTypes.IODevice
             // print alike yet differ.
             if (IsEnabled == false)
             {
-                return $"Redundancy [disabled]";
+                return "Redundancy [disabled]";
             }
             StringBuilder builder = new StringBuilder("Redundancy [enabled][")
-                .Append((object)Scheme)
+                .Append(Scheme)
                 .Append("][")
-                .Append((object)Rank)
+                .Append(Rank)
                 .Append("][" + RedundancyStatus.ToString() + "]");
 
             // The resources segment is appended only when it is not NotApplicable.
             if (ResourcesStatus != RedundantResourcesStatus.NotApplicable)
             {
                 builder.Append("[")
-                    .Append((object)ResourcesStatus)
+                    .Append(ResourcesStatus)
                     .Append("]");
             }
 
