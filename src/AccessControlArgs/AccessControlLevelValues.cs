@@ -65,7 +65,7 @@ namespace PRIRORA.NetworkTypes.AccessControlArgs
         /// </summary>
         public bool IsFeatureEnabled(AccessControlledFeature feature)
         {
-            return ((IReadOnlyDictionary<AccessControlledFeature, bool>)Features).TryGetValueOrDefault(feature, false);
+            return Features.TryGetValueOrDefault(feature, false);
         }
 
         /// <summary>

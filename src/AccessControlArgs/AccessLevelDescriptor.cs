@@ -129,26 +129,26 @@ namespace PRIRORA.NetworkTypes.AccessControlArgs
         {
             string id = @"Id: " + Id.ToString() + Environment.NewLine;
             string name = @"Name: " + Name + Environment.NewLine;
-            string pswd = @"Pswd:" + Password + Environment.NewLine;
-            string canbedel = @"CanBeDeleted: " + CanBeDeleted.ToString() + Environment.NewLine;
-            string canberen = @"CanBeRenamed: " + CanBeRenamed.ToString() + Environment.NewLine;
-            string canberor = @"CanBeReorderedInList: " + CanBeReorderedInList.ToString() + Environment.NewLine;
-            string caneafe = @"CanChangeEnabledFeatures: " + CanChangeEnabledFeatures.ToString() + Environment.NewLine;
-            string enafed = EnabledAccessControlledFeatures.Aggregate("",
+            string password = @"Pswd:" + Password + Environment.NewLine;
+            string canBeDeleted = @"CanBeDeleted: " + CanBeDeleted.ToString() + Environment.NewLine;
+            string canBeRenamed = @"CanBeRenamed: " + CanBeRenamed.ToString() + Environment.NewLine;
+            string canBeReordered = @"CanBeReorderedInList: " + CanBeReorderedInList.ToString() + Environment.NewLine;
+            string canChangeFeatures = @"CanChangeEnabledFeatures: " + CanChangeEnabledFeatures.ToString() + Environment.NewLine;
+            string enabledFeatures = EnabledAccessControlledFeatures.Aggregate("",
                 (current, enabledFeature) => current + enabledFeature + @" ");
 
-            enafed = "EnabledAccessControlledFeatures = {" + enafed + "}" + Environment.NewLine;
+            enabledFeatures = "EnabledAccessControlledFeatures = {" + enabledFeatures + "}" + Environment.NewLine;
 
             return base.ToString()
                    + "[" + Environment.NewLine
                    + "    " + id
                    + "    " + name
-                   + "    " + pswd
-                   + "    " + canbedel
-                   + "    " + canberen
-                   + "    " + canberor
-                   + "    " + caneafe
-                   + "    " + enafed
+                   + "    " + password
+                   + "    " + canBeDeleted
+                   + "    " + canBeRenamed
+                   + "    " + canBeReordered
+                   + "    " + canChangeFeatures
+                   + "    " + enabledFeatures
                    + "]" + Environment.NewLine;
         }
 

@@ -10,7 +10,7 @@ namespace PRIRORA.NetworkTypes.Constants
     /// </summary>
     public static class PathDisplayNumMapConstants
     {
-        /// <summary>Used to denote that a path doesn't have a game piece number.</summary>
+        /// <summary>Used to denote that a path doesn't have a display number.</summary>
         public const int NoDisplayNumber = -1;
 
         /// <summary>

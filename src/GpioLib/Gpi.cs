@@ -94,7 +94,7 @@ namespace PRIRORA.NetworkTypes.GpioLib
                 return false;
             }
 
-            return m_number.Equals(other.m_number) && m_status.Equals((object)other.m_status);
+            return m_number.Equals(other.m_number) && m_status.Equals(other.m_status);
         }
 
         /// <summary>

@@ -235,7 +235,7 @@ namespace PRIRORA.NetworkTypes.GpioLib
         /// hook restores an empty list so that the other members do not have to check for null.
         /// </summary>
         [OnDeserialized]
-        private void OnDeseriaised(StreamingContext context)
+        private void OnDeserialized(StreamingContext context)
         {
             if (m_gpiList == null)
                 m_gpiList = new List<Gpi>();

@@ -202,7 +202,7 @@ namespace PRIRORA.NetworkTypes.GpioLib
         /// members can use the list without null checks.
         /// </summary>
         [OnDeserialized]
-        private void OnDeseriaised(StreamingContext context)
+        private void OnDeserialized(StreamingContext context)
         {
             if (m_gpoList == null)
                 m_gpoList = new List<Gpo>();

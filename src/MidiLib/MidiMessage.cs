@@ -135,13 +135,13 @@ namespace PRIRORA.NetworkTypes.MidiLib
 
         #region Validation Functions
 
-        public static bool IsValidChannel(int channel) => channel >= 0 && channel <= 15;
+        public static bool IsValidChannel(int channel) => channel >= MinChannel && channel <= MaxChannel;
 
-        public static bool IsValidNote(int note) => note >= 0 && note <= 127;
+        public static bool IsValidNote(int note) => note >= MinMidiNote && note <= MaxMidiNote;
 
-        public static bool IsValidVelocity(int velocity) => velocity >= 0 && velocity <= 127;
+        public static bool IsValidVelocity(int velocity) => velocity >= MinVelocity && velocity <= MaxVelocity;
 
-        public static bool IsValidProgram(int program) => program >= 0 && program <= 127;
+        public static bool IsValidProgram(int program) => program >= MinProgram && program <= MaxProgram;
 
         /// <summary>
         /// A byte is accepted if it equals a command exactly or its high nibble does; for example
@@ -272,13 +272,13 @@ namespace PRIRORA.NetworkTypes.MidiLib
                 return true;
             }
 
-            if (data.Length < 2)
+            if (data.Length < MinimumSystemMessageLength)
             {
                 return false;
             }
 
             var doesFieldsMatch = false;
-            var statusByte = data[0];
+            var statusByte = data[StatusByteIndex];
             var command = GetCommandFromStatusByte(statusByte);
 
             if (s_messageLengths.TryGetValue(command, out var expectedLength))
@@ -392,7 +392,7 @@ namespace PRIRORA.NetworkTypes.MidiLib
                 return false;
             }
 
-            return m_message[1] == (byte) ChannelMode.AllSoundOff;
+            return m_message[ControllerNumberDataByteIndex] == (byte) ChannelMode.AllSoundOff;
         }
 
         public bool IsControlChangeAllNotesOff()
@@ -407,7 +407,7 @@ namespace PRIRORA.NetworkTypes.MidiLib
                 return false;
             }
 
-            return m_message[1] == (byte) ChannelMode.AllNotesOff;
+            return m_message[ControllerNumberDataByteIndex] == (byte) ChannelMode.AllNotesOff;
         }
 
         public static MidiMessage BuildProgramChange(int channel, byte program)
@@ -605,11 +605,11 @@ namespace PRIRORA.NetworkTypes.MidiLib
         /// </summary>
         private static Command GetCommandFromStatusByte(byte status) => Enum.IsDefined(typeof(Command), status) ? (Command) status : (Command) (status & StatusByteCommandNibbleMask);
 
-        public Command GetCommand() => GetCommandFromStatusByte(m_message[0]);
+        public Command GetCommand() => GetCommandFromStatusByte(m_message[StatusByteIndex]);
 
         public Command CommandType => GetCommand();
 
-        public byte Channel => (byte) (m_message[0] & StatusByteChannelNibbleMask);
+        public byte Channel => (byte) (m_message[StatusByteIndex] & StatusByteChannelNibbleMask);
 
         /// <summary>
         /// Getters check only the command, not the length; a short deserialized array would fail on
@@ -807,7 +807,7 @@ namespace PRIRORA.NetworkTypes.MidiLib
         public MidiMessage CloneOnChannel(byte channel)
         {
             var clone = (byte[])m_message.Clone();
-            clone[0] = BuildStatusByte(GetCommand(), channel);
+            clone[StatusByteIndex] = BuildStatusByte(GetCommand(), channel);
             return BuildFromRawBytes(clone);
         }
 
@@ -821,7 +821,7 @@ namespace PRIRORA.NetworkTypes.MidiLib
                 return false;
             }
 
-            if ((Message[0] & StatusByteCommandNibbleMask) != (midiMessage.Message[0] & StatusByteCommandNibbleMask))
+            if ((Message[StatusByteIndex] & StatusByteCommandNibbleMask) != (midiMessage.Message[StatusByteIndex] & StatusByteCommandNibbleMask))
             {
                 return false;
             }

@@ -79,7 +79,7 @@ namespace PRIRORA.NetworkTypes.MiscAssignerArgs
 
         public override bool Equals(object obj)
         {
-            if ((object)this == obj) return true;
+            if (this == obj) return true;
 
             if (!ReferenceEquals(obj, null))
             {

@@ -41,16 +41,16 @@ namespace PRIRORA.NetworkTypes.TimecodeLib
         public Timecode(CFrameRate frameRate, string timeAsString)
         {
             PriroraAssert.Assert(frameRate != null);
-            var a = timeAsString.Split(new[] {':'});
+            var parts = timeAsString.Split(new[] {':'});
 
-            if (timeAsString.Length > 11 || a.Length != 4)
+            if (timeAsString.Length > 11 || parts.Length != 4)
             {
                 throw new ArgumentException(
                     "Invalid Timecode format. Time must be colon delimted time of form HH:MM:SS:FF", "timeAsString");
             }
 
-            Set(frameRate, Convert.ToByte(a[0], System.Globalization.CultureInfo.InvariantCulture), Convert.ToByte(a[1], System.Globalization.CultureInfo.InvariantCulture), Convert.ToByte(a[2], System.Globalization.CultureInfo.InvariantCulture),
-                Convert.ToByte(a[3], System.Globalization.CultureInfo.InvariantCulture));
+            Set(frameRate, Convert.ToByte(parts[0], System.Globalization.CultureInfo.InvariantCulture), Convert.ToByte(parts[1], System.Globalization.CultureInfo.InvariantCulture), Convert.ToByte(parts[2], System.Globalization.CultureInfo.InvariantCulture),
+                Convert.ToByte(parts[3], System.Globalization.CultureInfo.InvariantCulture));
         }
 
 
@@ -314,7 +314,7 @@ namespace PRIRORA.NetworkTypes.TimecodeLib
         private void OnDeserializing(StreamingContext context) { }
 
         [OnDeserialized]
-        private void OnDeseriaised(StreamingContext context) { }
+        private void OnDeserialized(StreamingContext context) { }
         #endregion
     }
 }
