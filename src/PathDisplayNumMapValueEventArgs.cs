@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Text;
 using ProtoBuf;
+using PRIRORA.NetworkTypes.Constants;
 using PRIRORA.UtilsLib;
 
 namespace PRIRORA.NetworkTypes {
@@ -35,7 +36,7 @@ namespace PRIRORA.NetworkTypes {
         /// Ignores -1 entries. Example: {1, -1, -1, 2} has no duplicates; {1, 2, 1} does.
         /// </summary>
         public static bool MapContainsDuplicates(IList<Int32> displayNumbers) {
-            return displayNumbers.Where(curNum => (curNum != -1)).Count() != displayNumbers.Where(curNum => (curNum != -1)).Distinct().Count();
+            return displayNumbers.Where(curNum => (curNum != PathDisplayNumMapConstants.NoDisplayNumber)).Count() != displayNumbers.Where(curNum => (curNum != PathDisplayNumMapConstants.NoDisplayNumber)).Distinct().Count();
         }
 
 
